@@ -711,11 +711,12 @@ namespace TelneDor
                                                                SimplSharpString value3, SimplSharpString value4);
 
     /// <summary>
-    /// The two kinds of queue entry: query and command.
+    /// The kinds of queue entry: query, command and system (above 0, so it goes to the high-priority queue).
     /// </summary>
     public enum queueType
     {
         query,
-        command
+        command,
+        system
     }
 }
