@@ -411,7 +411,7 @@ namespace UserModule_ECLER_CA200Z
         private CrestronString PARSING (  SplusExecutionContext __context__ ) 
             { 
             CrestronString RESULT;
-            RESULT  = new CrestronString( CrestronStringEncoding.eEncodingASCII, 15, this );
+            RESULT  = new CrestronString( CrestronStringEncoding.eEncodingASCII, 20, this );
             
             
             
@@ -439,7 +439,7 @@ namespace UserModule_ECLER_CA200Z
             FEEDBACK  = new CrestronString( CrestronStringEncoding.eEncodingASCII, 20, this );
             PARAMETER1  = new CrestronString( CrestronStringEncoding.eEncodingASCII, 10, this );
             PARAMETER2  = new CrestronString( CrestronStringEncoding.eEncodingASCII, 10, this );
-            PARAMETER3  = new CrestronString( CrestronStringEncoding.eEncodingASCII, 6, this );
+            PARAMETER3  = new CrestronString( CrestronStringEncoding.eEncodingASCII, 10, this );
             INPUTDATA  = new CrestronString( CrestronStringEncoding.eEncodingASCII, 6, this );
             
             ushort RESULT = 0;

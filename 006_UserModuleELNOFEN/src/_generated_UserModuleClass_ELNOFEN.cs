@@ -239,9 +239,7 @@ namespace UserModule_ELNOFEN
         private CrestronString PARAMETERPARSING (  SplusExecutionContext __context__ ) 
             { 
             CrestronString PARAMETER;
-            // 15 characters is shorter than some reply names, such as "AUTOLOAD_PRESET1 " at 17
-            // characters, which could not be matched in full through this buffer.
-            PARAMETER  = new CrestronString( Crestron.Logos.SplusObjects.CrestronStringEncoding.eEncodingASCII, 15, this );
+            PARAMETER  = new CrestronString( Crestron.Logos.SplusObjects.CrestronStringEncoding.eEncodingASCII, 20, this );
             
             
             __context__.SourceCodeLine = 176;

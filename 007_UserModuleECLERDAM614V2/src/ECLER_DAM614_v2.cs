@@ -322,7 +322,7 @@ namespace UserModule_ECLER_DAM614_V2
         private CrestronString PARAMETERPARSING (  SplusExecutionContext __context__ ) 
             { 
             CrestronString RETVALUE;
-            RETVALUE  = new CrestronString( Crestron.Logos.SplusObjects.CrestronStringEncoding.eEncodingASCII, 16, this );
+            RETVALUE  = new CrestronString( Crestron.Logos.SplusObjects.CrestronStringEncoding.eEncodingASCII, 20, this );
             
             
             __context__.SourceCodeLine = 195;
@@ -349,7 +349,7 @@ namespace UserModule_ECLER_DAM614_V2
             CrestronString PARAMETER2__DOLLAR__;
             CrestronString VALUE__DOLLAR__;
             CrestronString ZONE__DOLLAR__;
-            SETINPUT__DOLLAR__  = new CrestronString( Crestron.Logos.SplusObjects.CrestronStringEncoding.eEncodingASCII, 16, this );
+            SETINPUT__DOLLAR__  = new CrestronString( Crestron.Logos.SplusObjects.CrestronStringEncoding.eEncodingASCII, 20, this );
             PARAMETER1__DOLLAR__  = new CrestronString( Crestron.Logos.SplusObjects.CrestronStringEncoding.eEncodingASCII, 16, this );
             PARAMETER2__DOLLAR__  = new CrestronString( Crestron.Logos.SplusObjects.CrestronStringEncoding.eEncodingASCII, 16, this );
             VALUE__DOLLAR__  = new CrestronString( Crestron.Logos.SplusObjects.CrestronStringEncoding.eEncodingASCII, 16, this );
