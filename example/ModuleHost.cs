@@ -19,6 +19,7 @@ namespace Example
         readonly Action<string> _print;
         readonly List<string> _lines = new List<string>();
         readonly List<(string Prefix, SplusObject Module, Dictionary<string, object> Inputs)> _modules = new();
+        readonly List<Thread> _mains = new List<Thread>();
         int _cursor;
 
         public ModuleHost(Action<string> print = null) { _print = print; }
@@ -84,8 +85,13 @@ namespace Example
                 if (error != null) Print("error: " + error);
             }
             module.CompleteInitialization();
-            new Thread(() => module.FunctionMain(null)) { IsBackground = true, Name = number }.Start();
+            var main = new Thread(() => module.FunctionMain(null)) { IsBackground = true, Name = number };
+            _mains.Add(main);
+            main.Start();
         }
+
+        /// <summary>Waits until the FunctionMain of every module started has returned; false when the time runs out.</summary>
+        public bool WaitStarted(int timeoutMs = 10000) => _mains.All(t => t.Join(timeoutMs));
 
         static bool IsInput(object v) => v is DigitalInput || v is AnalogInput || v is StringInput || v is StringParameter || v is UShortParameter;
 

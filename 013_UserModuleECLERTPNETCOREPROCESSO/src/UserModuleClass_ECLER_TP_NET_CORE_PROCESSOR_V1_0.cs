@@ -242,6 +242,29 @@ public void DEVICEIP2 ( SimplSharpString VALUE )
 }
 
 /// <summary>
+/// The core's error report: an empty text clears ERROR$, any other text is shown on it.
+/// </summary>
+public void DEVICEERROR ( SimplSharpString VALUE )
+    { 
+    try 
+    { 
+    SplusExecutionContext __context__ = SplusSimplSharpDelegateThreadStartCode(); 
+    if ( VALUE . ToString ( ) == "" ) 
+        { 
+        CLEARERROR (  __context__  ) ; 
+        } 
+    
+    else 
+        { 
+        UPDATEERROR (  __context__ , VALUE . ToString ( ) ) ; 
+        } 
+    
+    }
+    finally { ObjectFinallyHandler(); }
+    
+}
+
+/// <summary>
 /// Hooks every CoreManager callback before InitCoreManager runs, so anything the manager reports
 /// during its own start-up already reaches the outputs. Moving the assignments below
 /// InitCoreManager could lose the first initialized, online or identity updates.
@@ -269,6 +292,7 @@ private void INIT (  SplusExecutionContext __context__ )
     DEVICE . SimplDeviceIp1 = DEVICEIP1; 
     __context__.SourceCodeLine = 282;
     DEVICE . SimplDeviceIp2 = DEVICEIP2; 
+    DEVICE . SimplError = DEVICEERROR; 
     __context__.SourceCodeLine = 284;
     // AutoConnect, AutoGetAll and IntervalGetAll are set only after InitCoreManager, so they take
     // effect on a manager that already knows its core name.

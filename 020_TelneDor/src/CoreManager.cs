@@ -489,9 +489,11 @@ namespace TelneDor
             else if (response.StartsWith("ERROR"))
             {
                 var parsedResponse = ParseCommand(response);
+                // The command that failed: the reconnect and the next queued command overwrite LastCommand.
+                var failedCommand = LastCommand;
 
                 // These codes mean the session is gone. Only code 10 with AutoConnect triggers a
-                // reconnect and a resend of the last command.
+                // reconnect and a resend of the failed command.
                 if ((parsedResponse.Param1 == "0" && parsedResponse.Param2 == "Now Disconnected") || parsedResponse.Param1 == "9" || parsedResponse.Param1 == "10" || parsedResponse.Param1 == "14")
                 {
                     UpdateOnline(false);
@@ -499,7 +501,7 @@ namespace TelneDor
                     if (_AutoConnect && parsedResponse.Param1 == "10")
                     {
                         Connect();
-                        SendCommand(LastCommand);
+                        SendCommand(failedCommand);
                     }
                 }
                 else
@@ -514,7 +516,7 @@ namespace TelneDor
                     var isParseOk = false;
                     foreach (ModuleBase module in Modules)
                     {
-                        if (module.SubscribeCommands.Contains(LastCommand))
+                        if (module.SubscribeCommands.Contains(failedCommand))
                         {
                             module.OnModuleReceived(parsedResponse);
                         }
@@ -620,7 +622,7 @@ namespace TelneDor
                 // from its tick.
                 if (isOnline)
                 {
-                    if (_AutoGetAll)
+                    if (_AutoGetAll || _AutoConnect)
                     {
                         Debug.PrintLine(Debug.Level.Level2, "Start osc timer to Get All:{0}s isRunning:{1}", _IntervalGetAll / cRegisterIntervalMs, OscGetAllAutoConnect.isRunning);
                         OscGetAllAutoConnect.Start();
