@@ -14,6 +14,21 @@ namespace Tests
             return host;
         }
 
+        /// <summary>Starts the core module 013 under <paramref name="core"/>, then the module on the same core,
+        /// and waits until the module has registered.</summary>
+        public static ModuleHost StartOnCore(string module, string core, string parameters = "")
+        {
+            var host = Start($"013 CORENAME={core} AUTOCONNECT=0 + {module} CORENAME={core} {parameters}");
+            host.Expect($"{module}.INITIALIZED_FB = 1");
+            return host;
+        }
+
+        /// <summary>A module whose CORENAME names no core reports INITIALIZED_FB = 0.</summary>
+        public static void ExpectNoCore(string module)
+        {
+            Start($"013 CORENAME=core{module} AUTOCONNECT=0 + {module} CORENAME=none{module}").Expect($"{module}.INITIALIZED_FB = 0");
+        }
+
         public static void Send(this ModuleHost host, params string[] lines)
         {
             foreach (var line in lines)

@@ -792,11 +792,9 @@ namespace UserModule_ECLER_TP_NET_ZONER_V1_0
                             __context__.SourceCodeLine = 445;
                             ADDR = (ushort) ( Functions.Atoi( ARGS.Param2 ) ) ; 
                             __context__.SourceCodeLine = 446;
-                            // Here the address is compared with the raw OUTPUT value. Group
-                            // commands and subscriptions, however, send OUTPUT minus 10, so for
-                            // OUTPUT 11 to 14 this test only matches if the reported address
-                            // equals the unadjusted value.
-                            if ( Functions.TestForTrue  ( ( Functions.BoolToInt (Functions.TestForTrue( ADDR ) && Functions.TestForTrue( Functions.BoolToInt( ADDR == OUTPUT.Value ) ) ))  ) ) 
+                            // Group commands and subscriptions send OUTPUT minus 10, so the
+                            // reported address is compared with that.
+                            if ( Functions.TestForTrue  ( ( Functions.BoolToInt (Functions.TestForTrue( ADDR ) && Functions.TestForTrue( Functions.BoolToInt( ADDR == OUTPUT.Value - 10 ) ) ))  ) ) 
                                 { 
                                 __context__.SourceCodeLine = 448;
                                 UPDATESOURCESELECTED (  __context__ , ARGS.Param3) ; 
@@ -903,8 +901,7 @@ namespace UserModule_ECLER_TP_NET_ZONER_V1_0
         }
         
     /// <summary>
-    /// A second push handler is registered on GET_ZONERINPUT, and its body is identical to the
-    /// first. Each push therefore runs both handlers, and each one sends its own GET.
+    /// The same body as GET_ZONERINPUT_OnPush_0; it is not attached, so one push sends one GET.
     /// </summary>
     object GET_ZONERINPUT_OnPush_1 ( Object __EventInfo__ )
     
@@ -1261,8 +1258,6 @@ public override void LogosSplusInitialize()
     
     
     GET_ZONERINPUT.OnDigitalPush.Add( new InputChangeHandlerWrapper( GET_ZONERINPUT_OnPush_0, false ) );
-    // Both handlers run on the same push, so one press sends two GET commands.
-    GET_ZONERINPUT.OnDigitalPush.Add( new InputChangeHandlerWrapper( GET_ZONERINPUT_OnPush_1, false ) );
     SOURCE_IN1.OnDigitalPush.Add( new InputChangeHandlerWrapper( SOURCE_IN1_OnPush_2, false ) );
     SOURCE_IN2.OnDigitalPush.Add( new InputChangeHandlerWrapper( SOURCE_IN2_OnPush_3, false ) );
     SOURCE_IN3.OnDigitalPush.Add( new InputChangeHandlerWrapper( SOURCE_IN3_OnPush_4, false ) );

@@ -372,6 +372,7 @@ namespace UserModule_DORVOTOR
                 {
                 __context__.SourceCodeLine = 338;
                 MakeString ( _ERROR__DOLLAR__ , "{0}: value {1:d} out of range [0-2]", (Object) NAMEMODULE, (object)VALUE ) ; 
+                ERROR__DOLLAR__  .UpdateValue ( _ERROR__DOLLAR__  ) ; 
                 __context__.SourceCodeLine = 339;
                 return ; 
                 }
@@ -419,6 +420,7 @@ namespace UserModule_DORVOTOR
                 {
                 __context__.SourceCodeLine = 360;
                 MakeString ( _ERROR__DOLLAR__ , "{0}: inc value {1:d} out of range [1-100]", (Object) NAMEMODULE, (object)VALUE ) ; 
+                ERROR__DOLLAR__  .UpdateValue ( _ERROR__DOLLAR__  ) ; 
                 __context__.SourceCodeLine = 361;
                 return ; 
                 }
@@ -450,6 +452,7 @@ namespace UserModule_DORVOTOR
                 {
                 __context__.SourceCodeLine = 379;
                 MakeString ( _ERROR__DOLLAR__ , "{0}: dec value {1:d} out of range [1-100]", (Object) NAMEMODULE, (object)VALUE ) ; 
+                ERROR__DOLLAR__  .UpdateValue ( _ERROR__DOLLAR__  ) ; 
                 __context__.SourceCodeLine = 380;
                 return ; 
                 }
