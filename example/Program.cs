@@ -16,9 +16,13 @@ namespace Example
         {
             if (args.Length == 0)
             {
-                Console.Error.WriteLine("usage: example NNN [NAME=value ...] [+ NNN ...]");
+                Console.Error.WriteLine("usage: example NNN [NAME=value ...] [+ NNN ...] | convertip ADDRESS:PORT USER PASSWORD | player ADDRESS PORT");
                 return 2;
             }
+            if (args[0] == "convertip" && args.Length == 4)
+                return Library(() => LibraryExamples.ConvertIP(args[1], args[2], args[3], Console.ReadLine));
+            if (args[0] == "player" && args.Length == 3 && uint.TryParse(args[2], out uint port))
+                return Library(() => LibraryExamples.Player(args[1], port, Console.ReadLine));
             var host = new ModuleHost(line => Console.WriteLine(line));
             try { host.Start(args); }
             catch (ArgumentException e) { Console.Error.WriteLine("error: " + e.Message); return 2; }
@@ -31,6 +35,14 @@ namespace Example
                 }
             for (int seen = -1; seen != host.Lines.Count; Thread.Sleep(3000))
                 seen = host.Lines.Count;
+            return 0;
+        }
+
+        /// <summary>Runs a library example to the end of the input, then leaves its replies three seconds.</summary>
+        static int Library(Action run)
+        {
+            run();
+            Thread.Sleep(3000);
             return 0;
         }
     }

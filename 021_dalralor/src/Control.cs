@@ -9,7 +9,7 @@ namespace dalralor
 	{
 		public ushort debug = 0;
 		private TCPClient tcpClient;
-		private ePlayerFb eplayer = new ePlayerFb();
+		public ePlayerFb eplayer = new ePlayerFb();
 
 		/// <summary>
 		/// Every Player command starts with this prefix and supplies the rest of the method name,
