@@ -50,8 +50,7 @@ namespace Stubs
                     new Thread(() => Serve(client)) { IsBackground = true }.Start();
                 }
             }
-            catch (SocketException) { }
-            catch (ObjectDisposedException) { }
+            catch (Exception) { } // stopped
         }
 
         void Serve(TcpClient client)
