@@ -35,6 +35,17 @@ namespace Tests
                 Assert.Null(host.Apply(line));
         }
 
+        /// <summary>SYSCONNECT, SYSDISCONNECT and GETALL send their system lines on TX$.</summary>
+        public static void ExpectSystemCommands(this ModuleHost host)
+        {
+            host.Send("SYSCONNECT");
+            host.Expect("TX$ = \"SYSTEM CONNECT\\n\"");
+            host.Send("SYSDISCONNECT");
+            host.Expect("TX$ = \"SYSTEM DISCONNECT\\n\"");
+            host.Send("GETALL");
+            host.Expect("TX$ = \"GET ALL\\n\"");
+        }
+
         /// <summary>Each line must be printed, in this order, after the last one expected.</summary>
         public static void Expect(this ModuleHost host, params string[] lines)
         {

@@ -9,13 +9,7 @@ namespace Tests
         [Fact]
         public void SystemCommands()
         {
-            var h = Hosts.Start(Start);
-            h.Send("SYSCONNECT");
-            h.Expect("TX$ = \"SYSTEM CONNECT\\n\"");
-            h.Send("SYSDISCONNECT");
-            h.Expect("TX$ = \"SYSTEM DISCONNECT\\n\"");
-            h.Send("GETALL");
-            h.Expect("TX$ = \"GET ALL\\n\"");
+            Hosts.Start(Start).ExpectSystemCommands();
         }
 
         [Fact]

@@ -12,13 +12,7 @@ namespace Tests
         [Fact]
         public void SystemCommands()
         {
-            var h = Start();
-            h.Send("SYSCONNECT");
-            h.Expect("TX$ = \"SYSTEM CONNECT\\n\"");
-            h.Send("SYSDISCONNECT");
-            h.Expect("TX$ = \"SYSTEM DISCONNECT\\n\"");
-            h.Send("GETALL");
-            h.Expect("TX$ = \"GET ALL\\n\"");
+            Start().ExpectSystemCommands();
         }
 
         [Fact]
