@@ -46,8 +46,7 @@ namespace Crestron.SimplSharp
 
     public delegate void CTimerCallbackFunction(object userSpecific);
 
-    /// <summary>A one-shot or periodic timer whose callbacks run on background threads; an exception
-    /// thrown by a callback is logged, as the processor does, instead of ending the program.</summary>
+    /// <summary>A one-shot or periodic timer whose callbacks run on background threads.</summary>
     public class CTimer : IDisposable
     {
         readonly Timer _timer;
@@ -56,11 +55,7 @@ namespace Crestron.SimplSharp
         public CTimer(CTimerCallbackFunction callback, object state, long dueTime) : this(callback, state, dueTime, Timeout.Infinite) { }
         public CTimer(CTimerCallbackFunction callback, object state, long dueTime, long period)
         {
-            _timer = new Timer(s =>
-            {
-                try { callback(s); }
-                catch (Exception e) { ErrorLog.Error("timer callback: {0}", e.Message); }
-            }, state, dueTime, period);
+            _timer = new Timer(s => callback(s), state, dueTime, period);
         }
 
         public void Reset(long dueTime) { _timer.Change(dueTime, Timeout.Infinite); }
