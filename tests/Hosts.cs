@@ -46,6 +46,17 @@ namespace Tests
             host.Expect("TX$ = \"GET ALL\\n\"");
         }
 
+        /// <summary>LOCKPANELON and AUTOLOADPRST1ON set then get, GETALL asks for all (the amplifiers 005 and 006).</summary>
+        public static void ExpectPanelAutoloadAndGetAll(this ModuleHost host)
+        {
+            host.Send("LOCKPANELON");
+            host.Expect("TX$ = \"SET PANEL_LOCKED ON\\n\"", "TX$ = \"GET PANEL_LOCKED\\n\"");
+            host.Send("AUTOLOADPRST1ON");
+            host.Expect("TX$ = \"SET AUTOLOAD_PRESET1 ON\\n\"", "TX$ = \"GET AUTOLOAD_PRESET1\\n\"");
+            host.Send("GETALL");
+            host.Expect("TX$ = \"GET ALL\\n\"");
+        }
+
         /// <summary>Each line must be printed, in this order, after the last one expected.</summary>
         public static void Expect(this ModuleHost host, params string[] lines)
         {

@@ -45,12 +45,7 @@ namespace Tests
             h.Expect("TX$ = \"SET VOL MICRO1 30 ZB\\n\"", "TX$ = \"GET VOL MICRO1 ZB\\n\"");
             h.Send("INLINE2ON[3]");
             h.Expect("TX$ = \"SET INPUT LINE3 ON ZB\\n\"", "TX$ = \"GET INPUT LINE3 ZB\\n\"");
-            h.Send("LOCKPANELON");
-            h.Expect("TX$ = \"SET PANEL_LOCKED ON\\n\"", "TX$ = \"GET PANEL_LOCKED\\n\"");
-            h.Send("AUTOLOADPRST1ON");
-            h.Expect("TX$ = \"SET AUTOLOAD_PRESET1 ON\\n\"", "TX$ = \"GET AUTOLOAD_PRESET1\\n\"");
-            h.Send("GETALL");
-            h.Expect("TX$ = \"GET ALL\\n\"");
+            h.ExpectPanelAutoloadAndGetAll();
         }
 
         [Fact]

@@ -45,12 +45,7 @@ namespace Tests
         public void PanelAutoloadAndGetAll()
         {
             var h = Hosts.Start(Start);
-            h.Send("LOCKPANELON");
-            h.Expect("TX$ = \"SET PANEL_LOCKED ON\\n\"", "TX$ = \"GET PANEL_LOCKED\\n\"");
-            h.Send("AUTOLOADPRST1ON");
-            h.Expect("TX$ = \"SET AUTOLOAD_PRESET1 ON\\n\"", "TX$ = \"GET AUTOLOAD_PRESET1\\n\"");
-            h.Send("GETALL");
-            h.Expect("TX$ = \"GET ALL\\n\"");
+            h.ExpectPanelAutoloadAndGetAll();
         }
 
         [Fact]
