@@ -119,9 +119,10 @@ namespace Example
             string name = eq < 0 ? line : line.Substring(0, eq);
             var module = _modules.Count == 1 ? _modules[0] : default;
             int dot = name.IndexOf('.');
-            if (dot > 0 && _modules.Any(m => m.Prefix == name.Substring(0, dot)))
+            var named = dot > 0 ? _modules.FirstOrDefault(m => m.Prefix == name.Substring(0, dot)) : default;
+            if (named.Module != null)
             {
-                module = _modules.First(m => m.Prefix == name.Substring(0, dot));
+                module = named;
                 name = name.Substring(dot + 1);
             }
             if (module.Module == null) return $"name the module of {line}";

@@ -59,7 +59,6 @@ namespace Crestron.SimplSharp
         }
 
         public void Reset(long dueTime) { _timer.Change(dueTime, Timeout.Infinite); }
-        public void Reset(long dueTime, long period) { _timer.Change(dueTime, period); }
         public void Stop() { _timer.Change(Timeout.Infinite, Timeout.Infinite); }
         public void Dispose() { _timer.Dispose(); }
     }

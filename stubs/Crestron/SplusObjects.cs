@@ -189,9 +189,8 @@ namespace Crestron.Logos.SplusObjects
         internal readonly SignalPort Port;
         public readonly SignalHandlerList OnSerialChange = new SignalHandlerList();
 
-        public StringInput(uint number, int maxLen, SplusObject owner) : this(number, 0, maxLen, owner) { }
-        public StringInput(uint number, uint arrayBase, int maxLen, SplusObject owner)
-            : base(CrestronStringEncoding.eEncodingASCII, maxLen, owner) { Port = new SignalPort(number, arrayBase); }
+        public StringInput(uint number, int maxLen, SplusObject owner)
+            : base(CrestronStringEncoding.eEncodingASCII, maxLen, owner) { Port = new SignalPort(number, 0); }
 
         /// <summary>Host: a string input takes the new text in place of the old.</summary>
         public virtual void Drive(string text)
@@ -204,7 +203,6 @@ namespace Crestron.Logos.SplusObjects
     public class BufferInput : StringInput
     {
         public BufferInput(uint number, int maxLen, SplusObject owner) : base(number, maxLen, owner) { }
-        public BufferInput(uint number, uint arrayBase, int maxLen, SplusObject owner) : base(number, arrayBase, maxLen, owner) { }
 
         /// <summary>Host: a buffer appends each write.</summary>
         public override void Drive(string text)
@@ -248,7 +246,6 @@ namespace Crestron.Logos.SplusObjects
     public class StringOutput : SplusOutput
     {
         public StringOutput(uint number, SplusObject owner) : base(owner) { }
-        public StringOutput(uint number, uint arrayBase, SplusObject owner) : base(owner) { }
         public void UpdateValue(string value) { Emit(value ?? ""); }
         public void UpdateValue(CrestronString value) { Emit(value?.ToString() ?? ""); }
     }
