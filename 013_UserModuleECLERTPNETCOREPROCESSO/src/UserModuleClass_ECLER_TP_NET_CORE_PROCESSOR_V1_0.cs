@@ -249,13 +249,16 @@ public void DEVICEERROR ( SimplSharpString VALUE )
     try 
     { 
     SplusExecutionContext __context__ = SplusSimplSharpDelegateThreadStartCode(); 
-    if ( VALUE . ToString ( ) == "" ) 
+    __context__.SourceCodeLine = 270;
+    if ( Functions.TestForTrue  ( ( Functions.BoolToInt ( VALUE . ToString ( ) == "" ))  ) ) 
         { 
+        __context__.SourceCodeLine = 271;
         CLEARERROR (  __context__  ) ; 
         } 
     
     else 
         { 
+        __context__.SourceCodeLine = 272;
         UPDATEERROR (  __context__ , VALUE . ToString ( ) ) ; 
         } 
     
@@ -292,6 +295,7 @@ private void INIT (  SplusExecutionContext __context__ )
     DEVICE . SimplDeviceIp1 = DEVICEIP1; 
     __context__.SourceCodeLine = 282;
     DEVICE . SimplDeviceIp2 = DEVICEIP2; 
+    __context__.SourceCodeLine = 283;
     DEVICE . SimplError = DEVICEERROR; 
     __context__.SourceCodeLine = 284;
     // AutoConnect, AutoGetAll and IntervalGetAll are set only after InitCoreManager, so they take

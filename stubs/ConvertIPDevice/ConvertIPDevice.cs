@@ -56,7 +56,7 @@ namespace Stubs
             _app.MapGet("/device/settings/streams/{kind}/0", (HttpContext c, string kind) =>
                 !LoggedIn(c) ? Results.StatusCode(401) : _streams.TryGetValue(kind, out var s) ? Results.Text(s.ToJsonString(), "application/json") : Results.NotFound());
             _app.MapPost("/device/settings/streams/{kind}/0", (HttpContext c, string kind) => Keep(c, kind));
-            _app.MapPost("/device/settings/streams/master", (HttpContext c) => Keep(c, "master"));
+            _app.MapPost("/device/settings/streams/master", (Delegate)((HttpContext c) => Keep(c, "master")));
             _app.MapPost("/device/reboot", (HttpContext c) =>
             {
                 if (!LoggedIn(c)) return Results.StatusCode(401);
@@ -78,6 +78,13 @@ namespace Stubs
         public void Stop() { _app.StopAsync().GetAwaiter().GetResult(); }
 
         public Task WaitForShutdown() => _app.WaitForShutdownAsync();
+
+        /// <summary>Tests: the settings held for one stream ("video", "audio" or "master"), as JSON.</summary>
+        public string Settings(string kind)
+        {
+            var stream = _streams[kind];
+            lock (stream) return stream.ToJsonString();
+        }
 
         bool LoggedIn(HttpContext c) =>
             c.Request.Cookies.TryGetValue("session", out var session) && _sessions.ContainsKey(session);

@@ -10,7 +10,6 @@ namespace Crestron.SimplSharp.CrestronSockets
         SOCKET_OK,
         SOCKET_NOT_CONNECTED,
         SOCKET_CONNECTION_FAILED,
-        SOCKET_OPERATION_PENDING,
     }
 
     public delegate void TCPClientReceiveCallback(TCPClient myTCPClient, int numberOfBytesReceived);
@@ -22,7 +21,6 @@ namespace Crestron.SimplSharp.CrestronSockets
         readonly int _port;
         TcpClient _client;
         NetworkStream _stream;
-        bool _reading;
 
         public TCPClient(string addressToAcceptConnectionFrom, int portNumber, int bufferSize)
         {
@@ -87,8 +85,6 @@ namespace Crestron.SimplSharp.CrestronSockets
             lock (this)
             {
                 if (_stream == null) return SocketErrorCodes.SOCKET_NOT_CONNECTED;
-                if (_reading) return SocketErrorCodes.SOCKET_OPERATION_PENDING;
-                _reading = true;
                 stream = _stream;
             }
             Task.Run(() =>
@@ -97,10 +93,7 @@ namespace Crestron.SimplSharp.CrestronSockets
                 try { count = stream.Read(IncomingDataBuffer, 0, IncomingDataBuffer.Length); }
                 catch (Exception) { count = 0; }
                 lock (this)
-                {
-                    _reading = false;
                     if (count == 0 && _stream == stream) Close();
-                }
                 callback(this, count);
             });
             return SocketErrorCodes.SOCKET_OK;

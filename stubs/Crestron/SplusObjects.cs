@@ -39,8 +39,6 @@ namespace Crestron.Logos.SplusObjects
         }
 
         public override string ToString() { lock (Sync) return _value; }
-        public override bool Equals(object obj) => obj is CrestronString s && s.ToString() == ToString();
-        public override int GetHashCode() => ToString().GetHashCode();
 
         public static implicit operator CrestronString(string value) => new CrestronString(value);
         public static bool operator ==(CrestronString a, CrestronString b) =>
@@ -223,7 +221,6 @@ namespace Crestron.Logos.SplusObjects
     {
         ushort _value;
         public DigitalOutput(uint number, SplusObject owner) : base(owner) { }
-        public DigitalOutput(uint number, uint arrayBase, SplusObject owner) : base(owner) { }
         public ushort Value
         {
             get => _value;
@@ -235,7 +232,6 @@ namespace Crestron.Logos.SplusObjects
     {
         ushort _value;
         public AnalogOutput(uint number, SplusObject owner) : base(owner) { }
-        public AnalogOutput(uint number, uint arrayBase, SplusObject owner) : base(owner) { }
         public ushort Value
         {
             get => _value;

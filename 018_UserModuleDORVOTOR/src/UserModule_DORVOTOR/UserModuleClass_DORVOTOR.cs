@@ -372,7 +372,6 @@ namespace UserModule_DORVOTOR
                 {
                 __context__.SourceCodeLine = 338;
                 MakeString ( _ERROR__DOLLAR__ , "{0}: value {1:d} out of range [0-2]", (Object) NAMEMODULE, (object)VALUE ) ; 
-                ERROR__DOLLAR__  .UpdateValue ( _ERROR__DOLLAR__  ) ; 
                 __context__.SourceCodeLine = 339;
                 return ; 
                 }
