@@ -14,11 +14,12 @@ namespace Tests
             return host;
         }
 
-        /// <summary>Starts the core module 013 under <paramref name="core"/>, then the module on the same core,
-        /// and waits until the module has registered.</summary>
-        public static ModuleHost StartOnCore(string module, string core, string parameters = "")
+        /// <summary>Starts the core module 013 under <paramref name="core"/>, then the module on the same core
+        /// with its parameters (one each, so a value may hold a space), and waits until the module has registered.</summary>
+        public static ModuleHost StartOnCore(string module, string core, params string[] parameters)
         {
-            var host = Start($"013 CORENAME={core} AUTOCONNECT=0 + {module} CORENAME={core} {parameters}");
+            var host = new ModuleHost();
+            host.Start($"013 CORENAME={core} AUTOCONNECT=0 + {module} CORENAME={core}".Split(' ').Concat(parameters));
             host.Expect($"{module}.INITIALIZED_FB = 1");
             return host;
         }

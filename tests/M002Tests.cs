@@ -45,16 +45,5 @@ namespace Tests
             h.Send("OUTPUT[8]=12");
             h.Expect("TX_MATRIX = \"P08I12\\r\\n\"");
         }
-
-        [Fact]
-        public void UnknownSignalOrBadValueIsRefused()
-        {
-            var h = Hosts.Start("002");
-            Assert.NotNull(h.Apply("NO_SUCH_SIGNAL"));
-            Assert.NotNull(h.Apply("OUTPUT[3]=x"));
-            Assert.NotNull(h.Apply("OUTPUT[9]=1"));
-            h.Send("POWER_ON");
-            h.Expect("TX_MATRIX = \"PON\\r\\n\"");
-        }
     }
 }

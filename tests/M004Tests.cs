@@ -28,13 +28,16 @@ namespace Tests
             return cip;
         }
 
+        string Next()
+        {
+            Assert.True(_events.TryTake(out var seen, TimeSpan.FromSeconds(20)), "no event");
+            return seen;
+        }
+
         void Expect(params string[] events)
         {
             foreach (var expected in events)
-            {
-                Assert.True(_events.TryTake(out var seen, TimeSpan.FromSeconds(20)), $"no event, expected {expected}");
-                Assert.Equal(expected, seen);
-            }
+                Assert.Equal(expected, Next());
         }
 
         [Fact]
@@ -46,7 +49,7 @@ namespace Tests
             closed.Stop();
             Connect(_device.Port);
             Connect(closedPort);
-            var seen = new[] { _events.Take(), _events.Take() };
+            var seen = new[] { Next(), Next() };
             Assert.Contains($"online 127.0.0.1:{_device.Port} 1", seen);
             Assert.Contains($"online 127.0.0.1:{closedPort} 0", seen);
         }
@@ -69,9 +72,21 @@ namespace Tests
             Expect("audio http://127.0.0.1/a.sdp 1");
             cip.ChangeAudioStream("");
             Expect("audio  0");
+        }
+
+        [Fact]
+        public void MasterAndRebootNeedASession()
+        {
+            var cip = Connect(_device.Port);
             cip.SetMasterStreamtoSDP();
+            Expect("error 401-Unauthorized");
+            cip.GetData();
+            Expect("video  0", "audio  0", "device 1");
+            cip.SetMasterStreamtoSDP();
+            Assert.Equal("{\"enable\":true,\"connectionMode\":\"sdp\",\"isRedundancyEnabled\":false}", _device.Settings("master"));
             cip.RebootDevice();
-            Assert.Empty(_events);
+            cip.SetMasterStreamtoSDP();
+            Expect("error 401-Unauthorized");
         }
 
         [Fact]

@@ -1,3 +1,4 @@
+using System.Threading;
 using Xunit;
 
 namespace Tests
@@ -36,9 +37,13 @@ namespace Tests
         public void PresetOutOfRangeSendsNothing()
         {
             var h = Hosts.Start(Start);
-            h.Send("PRESET=6", "SETPRESET", "PRESET=3", "SETPRESET");
+            h.Send("PRESET=6", "SETPRESET");
+            Thread.Sleep(500); // the first push runs while PRESET is still 6
+            h.Send("PRESET=3", "SETPRESET");
             h.ExpectNext("TX$ = \"SET LOAD_PRESET 3\\n\"");
             h.Expect("TX$ = \"GET PRESET_NUMBER\\n\"");
+            h.Send("SAVEPRESET");
+            h.Expect("TX$ = \"SET SAVE_PRESET 3\\n\"", "TX$ = \"GET PRESET_NUMBER\\n\"");
         }
 
         [Fact]

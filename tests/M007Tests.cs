@@ -20,6 +20,8 @@ namespace Tests
             var h = Hosts.Start("007");
             h.Send("PRESET=5", "SETPRESET");
             h.Expect("TX$ = \"SET LOAD_PRESET 5\\n\"", "TX$ = \"GET PRESET_NUMBER\\n\"");
+            h.Send("SAVEPRESET");
+            h.Expect("TX$ = \"SET SAVE_PRESET 5\\n\"", "TX$ = \"GET PRESET_NUMBER\\n\"");
             h.Send("DISPLAYMODE=2");
             h.Expect("TX$ = \"SET DISPLAY_MODE DIMMED\\n\"", "TX$ = \"GET DISPLAY_MODE\\n\"");
             h.Send("AUTOLOADPRST1ON");

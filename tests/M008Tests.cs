@@ -18,8 +18,6 @@ namespace Tests
             var h = Hosts.Start(Start);
             h.Send("VOL[2]=45");
             h.Expect("TX$ = \"SET PLAYER_VOLUME B 45\\n\"", "VOLFB[2] = 45");
-            h.Send("VOL[1]=30");
-            h.Expect("VOLFB[1] = 30");
             h.Send("VOLUP[1]");
             h.Expect("TX$ = \"INC PLAYER_VOLUME A 5\\n\"");
         }

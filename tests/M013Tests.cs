@@ -95,6 +95,17 @@ namespace Tests
         }
 
         [Fact]
+        public void DebugLevelNineTracesEachLine()
+        {
+            var h = Hosts.Start("013 CORENAME=dbg013 AUTOCONNECT=0");
+            h.Send("ENABLEDEBUG=9", "RXD$=\"DATA INFO_NAME hall\\n\"");
+            h.Expect("trace: dbg013::(2)Change gather device_TXD:DATA INFO_NAME hall\\n len rxd$:0", "DEVICENAME$ = \"hall\"");
+            h.Send("ENABLEDEBUG=0", "RXD$=\"DATA INFO_NAME room\\n\"");
+            h.Expect("DEVICENAME$ = \"room\"");
+            Assert.DoesNotContain(h.Lines, l => l.StartsWith("trace:") && l.Contains("room"));
+        }
+
+        [Fact]
         public void DeviceErrorIsShownWithItsCode()
         {
             var h = Hosts.Start("013 CORENAME=err013 AUTOCONNECT=0");

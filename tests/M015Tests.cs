@@ -39,6 +39,28 @@ namespace Tests
         }
 
         [Fact]
+        public void TogglesFollowReportedState()
+        {
+            var h = Hosts.StartOnCore("015", "tg015");
+            foreach (var (toggle, setting, state, feedback) in new[]
+            {
+                ("MODE_TOGGLE", "PLAY_MODE", "RANDOM", "MODE_RANDOM_FB"),
+                ("MODE_TOGGLE", "PLAY_MODE", "SEQUENTIAL", "MODE_SEQUENTIAL_FB"),
+                ("MODE_REPEAT_TOGGLE", "REPEAT_MODE", "REPEAT_ALL", "MODE_REPEAT_ALL_FB"),
+                ("MODE_REPEAT_TOGGLE", "REPEAT_MODE", "REPEAT_ONE", "MODE_REPEAT_ONE_FB"),
+                ("MODE_REPEAT_TOGGLE", "REPEAT_MODE", "PLAY_ALL", "MODE_PLAY_ALL_FB"),
+                ("TRANSITION_TOGGLE", "FADE_MODE", "XFADE", "TRANSITION_FADE_FB"),
+                ("TRANSITION_TOGGLE", "FADE_MODE", "NONE", "TRANSITION_NONE_FB"),
+            })
+            {
+                h.Send("015." + toggle);
+                h.Expect(Tx($"SET PLAYER_{setting} {state}"));
+                h.Send($"013.RXD$=\"DATA PLAYER_{setting} {state}\\n\"");
+                h.Expect($"015.{feedback} = 1");
+            }
+        }
+
+        [Fact]
         public void TimeSubscriptionAndStatus()
         {
             var h = Hosts.StartOnCore("015", "stat015");
@@ -61,8 +83,8 @@ namespace Tests
             h.Expect("015.ELAPSED_TIME = \"1:30\"", "015.REMAINING_TIME = \"1:30\"", "015.TOTAL_TIME = \"3:00\"", "015.ELAPSED_TIME_BAR = 32767");
             h.Send("013.RXD$=\"DATA PLAYER_QUEUE_INFO 3 12\\n\"");
             h.Expect("015.TRACK = 3", "015.TOTAL_TRACKS = 12");
-            h.Send("013.RXD$=\"DATA PLAYER_ITEM_TAGS \\\"So What\\\" \\\"Miles Davis\\\" \\\"Kind of Blue\\\"\\n\"");
-            h.Expect("015.TITLE_FB = \"So What\"", "015.ARTIST_FB = \"Miles Davis\"", "015.ALBUM_FB = \"Kind of Blue\"");
+            h.Send("013.RXD$=\"DATA PLAYER_ITEM_TAGS \\\"Track One\\\" \\\"Some Band\\\" \\\"First Album\\\"\\n\"");
+            h.Expect("015.TITLE_FB = \"Track One\"", "015.ARTIST_FB = \"Some Band\"", "015.ALBUM_FB = \"First Album\"");
             h.Send("013.RXD$=\"DATA PLAYER_REPEAT_MODE REPEAT_ONE\\n\"");
             h.Expect("015.MODE_REPEAT_ONE_FB = 1", "015.MODE_REPEAT_FB = 2");
         }

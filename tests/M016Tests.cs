@@ -4,17 +4,10 @@ namespace Tests
 {
     public class M016Tests
     {
-        static Example.ModuleHost Start(string core)
-        {
-            var h = Hosts.Start($"013 CORENAME={core} AUTOCONNECT=0 + 016 CORENAME={core}");
-            h.Expect("016.INITIALIZED_FB = 1");
-            return h;
-        }
-
         [Fact]
         public void PowerCommandsSetThenGet()
         {
-            var h = Start("pw016");
+            var h = Hosts.StartOnCore("016", "pw016");
             h.Send("016.POWER_ON");
             h.Expect("013.TXD$ = \"SET POWER ON\\n\"");
             h.Send("013.RXD$=\"DATA POWER RUNNING\\n\"");
@@ -28,7 +21,7 @@ namespace Tests
         [Fact]
         public void ToggleFollowsReportedState()
         {
-            var h = Start("tg016");
+            var h = Hosts.StartOnCore("016", "tg016");
             h.Send("016.POWER_TOGGLE");
             h.Expect("013.TXD$ = \"SET POWER ON\\n\"");
             h.Send("013.RXD$=\"DATA POWER RUNNING\\n\"");
@@ -40,7 +33,7 @@ namespace Tests
         [Fact]
         public void PowerRepliesSetFeedback()
         {
-            var h = Start("rx016");
+            var h = Hosts.StartOnCore("016", "rx016");
             h.Send("013.RXD$=\"DATA POWER RUNNING\\n\"");
             h.Expect("016.SLEEPING_FB = 0", "016.RUNNING_FB = 1");
             h.Send("013.RXD$=\"DATA POWER SLEEPING\\n\"");
@@ -50,7 +43,7 @@ namespace Tests
         [Fact]
         public void ErrorOfItsCommandShownThenCleared()
         {
-            var h = Start("er016");
+            var h = Hosts.StartOnCore("016", "er016");
             h.Send("016.POWER_ON");
             h.Expect("013.TXD$ = \"SET POWER ON\\n\"");
             h.Send("013.RXD$=\"ERROR 3 \\\"Invalid value\\\"\\n\"");

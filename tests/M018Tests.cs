@@ -4,7 +4,7 @@ namespace Tests
 {
     public class M018Tests
     {
-        const string Volume = "VOLUMEOBJECT=ZONE1_LEVEL STEPINCDEC=5";
+        static readonly string[] Volume = { "VOLUMEOBJECT=ZONE1_LEVEL", "STEPINCDEC=5" };
         static string Tx(string command) => $"013.TXD$ = \"{command}\\n\"";
 
         [Fact]
@@ -43,9 +43,20 @@ namespace Tests
         }
 
         [Fact]
+        public void MuteObjectIsNamedFromTheVolumeObject()
+        {
+            var h = Hosts.StartOnCore("018", "out018", "VOLUMEOBJECT=OUTPUT_LEVEL 2");
+            h.Send("018.MUTE_ON");
+            h.Expect(Tx("SET OUTPUT_MUTE 2 YES"));
+            h = Hosts.StartOnCore("018", "ply018", "VOLUMEOBJECT=PLAYER_VOLUME");
+            h.Send("018.MUTE_ON");
+            h.Expect(Tx("SET PLAYER_MUTE YES"));
+        }
+
+        [Fact]
         public void ZeroStepIsReportedOnError()
         {
-            var h = Hosts.StartOnCore("018", "zero018", "VOLUMEOBJECT=ZONE1_LEVEL STEPINCDEC=0");
+            var h = Hosts.StartOnCore("018", "zero018", "VOLUMEOBJECT=ZONE1_LEVEL", "STEPINCDEC=0");
             h.Send("018.INC_VOL");
             h.Expect("018.ERROR$ = \"Volume ZONE1_LEVEL: inc value 0 out of range [1-100]\"");
         }

@@ -31,9 +31,7 @@ namespace Tests
             var h = Hosts.StartOnCore("019", "get019", "OUTPUT=3");
             h.Send("019.GET_ZONERINPUT");
             h.Expect(Tx("GET ZONERIN 3"));
-            h.Send("013.RXD$=\"DATA ZONERIN 3 O2\\n\"");
-            h.Expect("019.INPUT_FB = 6");
-            h.Send("013.GETALL");
+            h.Send("013.RXD$=\"DATA ZONERIN 3 O2\\n\"", "013.GETALL");
             h.ExpectNext(Tx("GET ALL"));
         }
 

@@ -1,3 +1,4 @@
+using System.Threading;
 using Xunit;
 
 namespace Tests
@@ -19,7 +20,9 @@ namespace Tests
         public void StepsStayWithinRange()
         {
             var h = Hosts.Start(Start);
-            h.Send("VOLDW", "VOLUP");
+            h.Send("VOLDW");
+            Thread.Sleep(500); // the push at level 0 runs before the next one
+            h.Send("VOLUP");
             h.ExpectNext("TX$ = \"INC XLEVEL 3 5 2\\n\"");
             h.Send("EXTENSIONRX$=\"XLEVEL 3 5 42\\n\"");
             h.Expect("XLEVELFB = 42");
