@@ -7,19 +7,20 @@ namespace Tests
     /// <summary>Starts modules through the example's host and checks what they print.</summary>
     static class Hosts
     {
-        public static ModuleHost Start(string commandLine)
+        /// <summary>Starts the modules of <paramref name="commandLine"/>, split at spaces, then <paramref name="parameters"/>
+        /// as they are (one each, so a value may hold a space).</summary>
+        public static ModuleHost Start(string commandLine, params string[] parameters)
         {
             var host = new ModuleHost();
-            host.Start(commandLine.Split(' ', System.StringSplitOptions.RemoveEmptyEntries));
+            host.Start(commandLine.Split(' ', System.StringSplitOptions.RemoveEmptyEntries).Concat(parameters));
             return host;
         }
 
         /// <summary>Starts the core module 013 under <paramref name="core"/>, then the module on the same core
-        /// with its parameters (one each, so a value may hold a space), and waits until the module has registered.</summary>
+        /// with its parameters, and waits until the module has registered.</summary>
         public static ModuleHost StartOnCore(string module, string core, params string[] parameters)
         {
-            var host = new ModuleHost();
-            host.Start($"013 CORENAME={core} AUTOCONNECT=0 + {module} CORENAME={core}".Split(' ').Concat(parameters));
+            var host = Start($"013 CORENAME={core} AUTOCONNECT=0 + {module} CORENAME={core}", parameters);
             host.Expect($"{module}.INITIALIZED_FB = 1");
             return host;
         }
