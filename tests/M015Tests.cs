@@ -1,3 +1,4 @@
+using System.Threading;
 using Xunit;
 
 namespace Tests
@@ -57,6 +58,7 @@ namespace Tests
                 h.Expect(Tx($"SET PLAYER_{setting} {state}"));
                 h.Send($"013.RXD$=\"DATA PLAYER_{setting} {state}\\n\"");
                 h.Expect($"015.{feedback} = 1");
+                Thread.Sleep(100); // the state the toggle reads is stored after its feedback
             }
         }
 
