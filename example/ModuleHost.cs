@@ -191,7 +191,7 @@ namespace Example
             return b.ToString();
         }
 
-        public static string Quote(string s) => "\"" + Escape(s) + "\"";
+        static string Quote(string s) => "\"" + Escape(s) + "\"";
 
         /// <summary>Reads "text" with the escapes \r \n \" \\ \xHH; an unquoted text is taken as it is.</summary>
         static string Unquote(string text)

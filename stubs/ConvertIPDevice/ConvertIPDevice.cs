@@ -77,8 +77,6 @@ namespace Stubs
 
         public void Stop() { _app.StopAsync().GetAwaiter().GetResult(); }
 
-        public Task WaitForShutdown() => _app.WaitForShutdownAsync();
-
         /// <summary>Tests: the settings held for one stream ("video", "audio" or "master"), as JSON.</summary>
         public string Settings(string kind)
         {
@@ -118,7 +116,7 @@ namespace Stubs
             }
             var device = Start(port, args[1], args[2]);
             Console.WriteLine($"ConvertIP device stand-in on https://127.0.0.1:{device.Port}");
-            device.WaitForShutdown().GetAwaiter().GetResult();
+            device._app.WaitForShutdown();
         }
     }
 }

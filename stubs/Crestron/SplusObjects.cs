@@ -5,6 +5,7 @@ using System;
 using System.Collections.Concurrent;
 using System.Collections.Generic;
 using System.Threading;
+using Crestron.SimplSharp;
 
 namespace Crestron.Logos.SplusObjects
 {
@@ -345,9 +346,9 @@ namespace Crestron.Logos.SplusObjects
         protected void ObjectFinallyHandler() { }
         protected void ObjectFinallyHandler(object args) { }
 
-        protected void MakeString(StringOutput output, string format, params object[] args) { output.UpdateValue(Format(format, args)); }
-        protected void MakeString(CrestronString target, string format, params object[] args) { target.UpdateValue(Format(format, args)); }
-        protected void Trace(string format, params object[] args) { TraceWriter?.Invoke(Format(format, args)); }
+        protected void MakeString(StringOutput output, string format, params object[] args) { output.UpdateValue(CrestronConsole.Format(format, args)); }
+        protected void MakeString(CrestronString target, string format, params object[] args) { target.UpdateValue(CrestronConsole.Format(format, args)); }
+        protected void Trace(string format, params object[] args) { TraceWriter?.Invoke(CrestronConsole.Format(format, args)); }
         protected string GetSymbolReferenceName() => "";
 
         protected int Byte(CrestronString text, int position)
@@ -355,8 +356,5 @@ namespace Crestron.Logos.SplusObjects
             string s = text?.ToString() ?? "";
             return position >= 1 && position <= s.Length ? s[position - 1] : 0;
         }
-
-        static string Format(string format, object[] args) =>
-            args == null || args.Length == 0 ? format : string.Format(format, args);
     }
 }
