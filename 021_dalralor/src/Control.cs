@@ -17,9 +17,9 @@ namespace dalralor
 		/// </summary>
 		private string comando = "{\"jsonrpc\":\"2.0\",\"method\":\"Player.";
 		/// <summary>
-		/// Closes the JSON object opened by the prefix, so each command ends with this text.
+		/// Closes the JSON object opened by the prefix and ends each command with a carriage return.
 		/// </summary>
-		private string delimiter = "}0x0D";
+		private string delimiter = "}\r";
 
 		public void InitTcpClient(string addressToConnectTo, uint portNumber, uint bufferSize)
 		{

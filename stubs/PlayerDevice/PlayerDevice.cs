@@ -1,5 +1,5 @@
 // Stand-in of the network player's TCP control port (not the player): takes JSON-RPC commands that
-// end in the literal text "0x0D", keeps what they set, and answers Player.GetStatsEx with its status.
+// end in a carriage return, keeps what they set, and answers Player.GetStatsEx with its status.
 using System;
 using System.Net;
 using System.Net.Sockets;
@@ -11,7 +11,7 @@ namespace Stubs
 {
     public sealed class PlayerDevice
     {
-        const string End = "0x0D";
+        const string End = "\r";
         /// <summary>The player's sources; entry 0 is the empty slot the player reports first.</summary>
         static readonly string[] Sources = { "", "MMC", "USB", "DLNA", "AIRPLAY", "NET RADIO", "PLAYLIST" };
 
