@@ -6,8 +6,8 @@ namespace TelneDor
     public static class CommandExtensions
     {
         /// <summary>
-        /// Changes the command in place and returns the same object; types other than SET, INC and
-        /// DEC come back unchanged.
+        /// Changes a SET, INC or DEC command in place into a GET and returns the same object; other
+        /// types come back unchanged.
         /// </summary>
         public static Command ToGetCmd(this Command command, ushort waitResponse)
         {
@@ -38,6 +38,7 @@ namespace TelneDor
                     command.Param1 = "";
                 }
 
+                command.Type = "GET";
                 command.AutoGet = false;
                 command.WaitResponse = waitResponse;
                 command.Priority = 0;

@@ -106,9 +106,9 @@ namespace TelneDor
                 return 0;
             }
             var fraction = (double)current / total;
-            // A current time beyond the total gives a fraction above 1, which no longer fits the 0
-            // to 65535 range.
-            var val = (UInt16)(fraction * 0xffff);
+            // A current time beyond the total gives a fraction above 1, which is shown as full
+            // scale.
+            var val = (UInt16)(Math.Min(fraction, 1) * 0xffff);
             return val;            
         }
         /// <summary>

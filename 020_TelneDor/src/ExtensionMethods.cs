@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using Crestron.SimplSharp;
 using System.Text.RegularExpressions;
 using System.Text;
@@ -132,14 +133,14 @@ namespace TelneDor
 
             if (!String.IsNullOrEmpty(Data))
             {
-                // The first number, with at most one decimal place, is read with its point
-                // removed. For example, "12.5dB" gives 125 and "7" gives 7. A value over 65535
+                // The first number is read in tenths: rounded to one decimal place, with its point
+                // removed. For example, "12.5dB" gives 125 and "7" gives 70. A value over 6553.5
                 // makes ToUInt16 throw.
                 Match m = Regex.Match(Data, @"\d+(\.\d+)?");
 
                 if (m.Value.Length > 0)
                 {
-                    Result = Convert.ToUInt16(String.Format("{0:F1}", m.Value).Replace(".", ""));
+                    Result = Convert.ToUInt16(String.Format(CultureInfo.InvariantCulture, "{0:F1}", Double.Parse(m.Value, CultureInfo.InvariantCulture)).Replace(".", ""));
                 }
             }
 

@@ -57,16 +57,17 @@ namespace TelneDor
         }
 
         /// <summary>
-        /// One-shot: the event fires once per quiet period, then the timer stops until Start is
-        /// called again.
+        /// One-shot: the timer stops, then the event fires once per quiet period; a Start or
+        /// Restart from the event arms it again.
         /// </summary>
         private void TimerCallback(object state)
         {
-            if (TimerElapsed != null && isRunning)
+            var wasRunning = isRunning;
+            Stop();
+            if (TimerElapsed != null && wasRunning)
             {
                 TimerElapsed();
             }
-            Stop();
         }
 
         /// <summary>

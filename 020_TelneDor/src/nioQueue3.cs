@@ -312,9 +312,9 @@ namespace TelneDor
         public void ReceiveNotConnectedResponse(string response)
         {
             Debug.PrintLine(Debug.Level.Level5, "ReceiveNotConnectedResponse(): {0} isSending:{1}.", response.EscapeLiteralString(), isSending.ToString());
-            // Ensures retries is at least 1, so the following SendNext does not report the queues
-            // as empty.
-            if (this.lastCommandRetries == 0)
+            // Ensures retries is at least 1 for a command still held, so the following SendNext
+            // resends it instead of reporting the queues as empty.
+            if (this.lastCommandRetries == 0 && !string.IsNullOrEmpty(this.lastCommand.command))
             {
                 this.lastCommandRetries = 1;
             }
