@@ -1,3 +1,4 @@
+using System.Threading;
 using Xunit;
 
 namespace Tests
@@ -40,7 +41,9 @@ namespace Tests
         public void FeedbackFromOutputKeywordGoesToSio()
         {
             var h = Hosts.Start("001");
-            h.Send("RX_MATRIX=\"xx Output 1 -> Input 3\\r\\n\"");
+            h.Send("RX_MATRIX=\"xx Out\"");
+            Thread.Sleep(500);
+            h.Send("RX_MATRIX=\"put 1 -> Input 3\\r\\n\"");
             h.Expect("TO_SIO = \"Output 1 -> Input 3\\r\\n\"");
         }
     }

@@ -120,14 +120,13 @@ namespace UserModule_BG_MVS4X4_4KL
         
         
         __context__.SourceCodeLine = 182;
-        VAR__ANYNAME___IP__RX__  .UpdateValue ( VAR__ANYNAME___IP__RX__ + RX_MATRIX  ) ; 
+        // The two 100-tick waits come before the copy and the search and give the rest of the
+        // device reply time to arrive in RX_MATRIX.
+        Functions.Delay ( (ushort) ( 100 ) ) ; 
         __context__.SourceCodeLine = 183;
-        // The two 100-tick waits come before the search and give the rest of the device reply time
-        // to arrive in RX_MATRIX. Only the text already copied on the line above is searched,
-        // though.
         Functions.Delay ( (ushort) ( 100 ) ) ; 
         __context__.SourceCodeLine = 184;
-        Functions.Delay ( (ushort) ( 100 ) ) ; 
+        VAR__ANYNAME___IP__RX__  .UpdateValue ( VAR__ANYNAME___IP__RX__ + RX_MATRIX  ) ; 
         __context__.SourceCodeLine = 185;
         // Find returns the 1-based position of the first "Output", or 0 when the text is not
         // present.
