@@ -20,6 +20,10 @@ namespace Tests
             h.Expect("TX$ = \"SET PLAYER_VOLUME B 45\\n\"", "VOLFB[2] = 45");
             h.Send("VOLUP[1]");
             h.Expect("TX$ = \"INC PLAYER_VOLUME A 5\\n\"");
+            h.Send("RX$=\"DATA PLAYER_VOLUME A 30\\n\"");
+            h.Expect("VOLFB[1] = 30");
+            h.Send("VOLDW[1]");
+            h.Expect("TX$ = \"DEC PLAYER_VOLUME A 5\\n\"");
         }
 
         [Fact]

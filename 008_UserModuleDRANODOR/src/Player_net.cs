@@ -528,8 +528,8 @@ namespace UserModule_DRANODOR
     }
     
 /// <summary>
-/// Steps a player's volume up by the STEPINCREMENT parameter. The guard reads the VOL input level,
-/// not VOLFB. Nothing is sent once that input is 100 or more.
+/// Steps a player's volume up by the STEPINCREMENT parameter. The guard reads the reported level
+/// VOLFB. Nothing is sent once it is 100 or more.
 /// </summary>
 object VOLUP_OnPush_2 ( object __EventInfo__ )
 
@@ -547,7 +547,7 @@ object VOLUP_OnPush_2 ( object __EventInfo__ )
     __context__.SourceCodeLine = 241;
     I = (ushort) ( Functions.GetLastModifiedArrayIndex( __SignalEventArgs__ ) ) ; 
     __context__.SourceCodeLine = 242;
-    if ( Functions.TestForTrue  ( ( Functions.BoolToInt ( (VOL[ I ] .UshortValue < 100) )) ) ) 
+    if ( Functions.TestForTrue  ( ( Functions.BoolToInt ( (VOLFB[ I ] .Value < 100) )) ) ) 
         { 
         __context__.SourceCodeLine = 244;
         PLAYER__DOLLAR__  .UpdateValue ( PLAYERAB (  __context__ , I)  ) ; 
@@ -566,7 +566,7 @@ object VOLUP_OnPush_2 ( object __EventInfo__ )
 }
     
 /// <summary>
-/// Steps a player's volume down by STEPINCREMENT. Nothing is sent while the VOL input is 0.
+/// Steps a player's volume down by STEPINCREMENT. Nothing is sent while VOLFB is 0.
 /// </summary>
 object VOLDW_OnPush_3 ( object __EventInfo__ )
 
@@ -584,7 +584,7 @@ object VOLDW_OnPush_3 ( object __EventInfo__ )
     __context__.SourceCodeLine = 253;
     I = (ushort) ( Functions.GetLastModifiedArrayIndex( __SignalEventArgs__ ) ) ; 
     __context__.SourceCodeLine = 254;
-    if ( Functions.TestForTrue  ( ( Functions.BoolToInt ( (VOL[ I ] .UshortValue > 0) )) ) ) 
+    if ( Functions.TestForTrue  ( ( Functions.BoolToInt ( (VOLFB[ I ] .Value > 0) )) ) ) 
         { 
         __context__.SourceCodeLine = 256;
         PLAYER__DOLLAR__  .UpdateValue ( PLAYERAB (  __context__ , I)  ) ; 
