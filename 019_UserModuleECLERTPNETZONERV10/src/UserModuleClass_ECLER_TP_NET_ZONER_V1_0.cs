@@ -700,10 +700,8 @@ namespace UserModule_ECLER_TP_NET_ZONER_V1_0
             if ( Functions.TestForTrue  ( ( Functions.BoolToInt ( (Functions.TestForTrue( Functions.BoolToInt( SOURCE > 10 ) ) || Functions.TestForTrue( Functions.Not( SOURCE ) ))))  ) ) 
                 { 
                 __context__.SourceCodeLine = 400;
-                // Writing to the output directly leaves _ERROR__DOLLAR__ unchanged. Because of
-                // this, CLEARERROR's non-empty test does not see this message, and a later DATA
-                // event does not clear it.
-                MakeString ( ERROR__DOLLAR__ , "{0}: input {1:d} out of range [1-10]", NAMEMODULE , SOURCE ) ; 
+                MakeString ( _ERROR__DOLLAR__ , "{0}: input {1:d} out of range [1-10]", NAMEMODULE , SOURCE ) ; 
+                ERROR__DOLLAR__  .UpdateValue ( _ERROR__DOLLAR__  ) ; 
                 __context__.SourceCodeLine = 401;
                 return ; 
                 } 

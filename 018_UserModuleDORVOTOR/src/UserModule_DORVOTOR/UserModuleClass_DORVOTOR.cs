@@ -563,7 +563,8 @@ namespace UserModule_DORVOTOR
             if ( Functions.TestForTrue ( Functions.BoolToInt ( LEVEL > 100 ) ) )
                 {
                 __context__.SourceCodeLine = 319;
-                MakeString ( ERROR__DOLLAR__ , "{0}: level {1:d} out of range [0-100]", (Object) NAMEMODULE, (object)LEVEL ) ; 
+                MakeString ( _ERROR__DOLLAR__ , "{0}: level {1:d} out of range [0-100]", (Object) NAMEMODULE, (object)LEVEL ) ; 
+                ERROR__DOLLAR__  .UpdateValue ( _ERROR__DOLLAR__  ) ; 
                 __context__.SourceCodeLine = 320;
                 return ; 
                 }
