@@ -1,5 +1,7 @@
 using System;
+using System.Security.Cryptography.X509Certificates;
 using ConvertIP;
+using Crestron.SimplSharp.Net.Https;
 using dalralor;
 
 namespace Example
@@ -8,9 +10,11 @@ namespace Example
     /// printed line for each feedback the library gives.</summary>
     public static class LibraryExamples
     {
-        /// <summary>convertip ADDRESS:PORT USER PASSWORD; lines: getdata, video URL, audio [URL], master, reboot.</summary>
-        public static void ConvertIP(string address, string user, string password, Func<string> readLine)
+        /// <summary>convertip ADDRESS:PORT USER PASSWORD CERTFILE, CERTFILE the device's certificate, which the
+        /// processor trusts; lines: getdata, video URL, audio [URL], master, reboot.</summary>
+        public static void ConvertIP(string address, string user, string password, string certificateFile, Func<string> readLine)
         {
+            HttpsClient.Trust(X509CertificateLoader.LoadCertificateFromFile(certificateFile));
             var device = new MatroxCIP();
             device.UpdateOnline += (s, e) => Console.WriteLine($"online {device.gnOnline}");
             device.UpdateDevice += (s, e) => Console.WriteLine($"device type {device.nDeviceType}");

@@ -16,11 +16,11 @@ namespace Example
         {
             if (args.Length == 0)
             {
-                Console.Error.WriteLine("usage: example NNN [NAME=value ...] [+ NNN ...] | convertip ADDRESS:PORT USER PASSWORD | player ADDRESS PORT");
+                Console.Error.WriteLine("usage: example NNN [NAME=value ...] [+ NNN ...] | convertip ADDRESS:PORT USER PASSWORD CERTFILE | player ADDRESS PORT");
                 return 2;
             }
-            if (args[0] == "convertip" && args.Length == 4)
-                return Library(() => LibraryExamples.ConvertIP(args[1], args[2], args[3], Console.ReadLine));
+            if (args[0] == "convertip" && args.Length == 5)
+                return Library(() => LibraryExamples.ConvertIP(args[1], args[2], args[3], args[4], Console.ReadLine));
             if (args[0] == "player" && args.Length == 3 && uint.TryParse(args[2], out uint port))
                 return Library(() => LibraryExamples.Player(args[1], port, Console.ReadLine));
             var host = new ModuleHost(line => Console.WriteLine(line));

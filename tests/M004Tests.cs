@@ -3,6 +3,7 @@ using System.Collections.Concurrent;
 using System.Net;
 using System.Net.Sockets;
 using ConvertIP;
+using Crestron.SimplSharp.Net.Https;
 using Stubs;
 using Xunit;
 
@@ -14,9 +15,11 @@ namespace Tests
         readonly ConvertIPDevice _device = ConvertIPDevice.Start(0, "admin", "secret");
         readonly BlockingCollection<string> _events = new BlockingCollection<string>();
 
+        public M004Tests() { HttpsClient.Trust(_device.Certificate); }
+
         public void Dispose() { _device.Stop(); }
 
-        MatroxCIP Connect(int port, string password = "secret")
+        MatroxCIP Connect(int port, string password = "secret", string host = "127.0.0.1")
         {
             var cip = new MatroxCIP();
             cip.UpdateOnline += (s, e) => _events.Add($"online {cip.gsIPAddress} {cip.gnOnline}");
@@ -24,7 +27,7 @@ namespace Tests
             cip.UpdateVideoStream += (s, e) => _events.Add($"video {cip.sVideoStream} {cip.nVideoStreamEnabled}");
             cip.UpdateAudioStream += (s, e) => _events.Add($"audio {cip.sAudioStream} {cip.nAudioStreamEnabled}");
             cip.UpdateError += (s, e) => _events.Add($"error {cip.Error}");
-            cip.Init($"127.0.0.1:{port}", "admin", password);
+            cip.Init($"{host}:{port}", "admin", password);
             return cip;
         }
 
@@ -87,6 +90,22 @@ namespace Tests
             cip.RebootDevice();
             cip.SetMasterStreamtoSDP();
             Expect("error 401-Unauthorized");
+        }
+
+        [Fact]
+        public void UntrustedCertificateOrOtherHostNameIsRefused()
+        {
+            var untrusted = ConvertIPDevice.Start(0, "admin", "secret");
+            try
+            {
+                Connect(untrusted.Port).GetData();
+                Assert.StartsWith("error ", Next());
+                Expect("error GetData command Failed");
+            }
+            finally { untrusted.Stop(); }
+            Connect(_device.Port, host: "localhost").GetData();
+            Assert.StartsWith("error ", Next());
+            Expect("error GetData command Failed");
         }
 
         [Fact]

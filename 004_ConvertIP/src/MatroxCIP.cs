@@ -130,8 +130,8 @@ namespace ConvertIP
 			CreateCodeDict();            
            
 			gnProcessing = false;
-        	socketClient.PeerVerification = false;
-        	socketClient.HostVerification = false;
+        	socketClient.PeerVerification = true;
+        	socketClient.HostVerification = true;
         	string CheckRequestUri = string.Format("https://{0}/api/version", gsIPAddress);
 			heartbeatRequest.Url.Parse(CheckRequestUri);
 			heartbeatRequest.RequestType = RequestType.Get;
@@ -154,13 +154,13 @@ namespace ConvertIP
 				if(!this.gnProcessing)
 				{
 					this.GetHeartbeat();
-        			this.UpdateOnline(this, new EventArgs());
+        			this.UpdateOnline?.Invoke(this, new EventArgs());
 				}
 			}
   			catch
             {
                 gnOnline = 0;
-                this.UpdateOnline(this, new EventArgs());
+                this.UpdateOnline?.Invoke(this, new EventArgs());
             }
         }
         private void GetHeartbeat()
@@ -211,7 +211,7 @@ namespace ConvertIP
         		
         		if (resp.Code != 200)
                 {                	
-                	Error = resp.Code + "-" + StatusCodes[resp.Code];
+                	Error = resp.Code + "-" + (StatusCodes.ContainsKey(resp.Code) ? StatusCodes[resp.Code] : "");
                 	this.UpdateError(this, new EventArgs());
                 }
                	else
@@ -255,7 +255,7 @@ namespace ConvertIP
 		        	HttpsClientResponse resp = socketClient.Dispatch(deviceTypeRequest);
 			        if (resp.Code != 200)
 			        {         
-			            Error = resp.Code + "-" + StatusCodes[resp.Code];
+			            Error = resp.Code + "-" + (StatusCodes.ContainsKey(resp.Code) ? StatusCodes[resp.Code] : "");
 			            this.UpdateError(this, new EventArgs());
 			        }
 			        else
@@ -312,7 +312,7 @@ namespace ConvertIP
         		HttpsClientResponse resp = socketClient.Dispatch(getVideoRequest);
 		        if (resp.Code != 200)
 		        {
-		            Error = resp.Code + "-" + StatusCodes[resp.Code];
+		            Error = resp.Code + "-" + (StatusCodes.ContainsKey(resp.Code) ? StatusCodes[resp.Code] : "");
 		            this.UpdateError(this, new EventArgs());
 		        }
 		        else
@@ -364,7 +364,7 @@ namespace ConvertIP
 		        	HttpsClientResponse resp = socketClient.Dispatch(getVideoRequest);
 			        if (resp.Code != 200)
 			        {
-			            Error = resp.Code + "-" + StatusCodes[resp.Code];
+			            Error = resp.Code + "-" + (StatusCodes.ContainsKey(resp.Code) ? StatusCodes[resp.Code] : "");
 			            this.UpdateError(this, new EventArgs());
 			        }
 			        else
@@ -422,7 +422,7 @@ namespace ConvertIP
 	        	HttpsClientResponse resp = socketClient.Dispatch(postVideoRequest);
 		        if (resp.Code != 200)
 		        {
-		            Error = resp.Code + "-" + StatusCodes[resp.Code];
+		            Error = resp.Code + "-" + (StatusCodes.ContainsKey(resp.Code) ? StatusCodes[resp.Code] : "");
 		            this.UpdateError(this, new EventArgs());
 		        }
         	}
@@ -471,7 +471,7 @@ namespace ConvertIP
 		        	HttpsClientResponse resp = socketClient.Dispatch(postVideoRequest);
 			        if (resp.Code != 200)
 			        {
-			            Error = resp.Code + "-" + StatusCodes[resp.Code];
+			            Error = resp.Code + "-" + (StatusCodes.ContainsKey(resp.Code) ? StatusCodes[resp.Code] : "");
 			            this.UpdateError(this, new EventArgs());
 			        }
 			        else
@@ -531,7 +531,7 @@ namespace ConvertIP
 		        	HttpsClientResponse resp = socketClient.Dispatch(postAudioRequest);
 			        if (resp.Code != 200)
 			        {
-			            Error = resp.Code + "-" + StatusCodes[resp.Code];
+			            Error = resp.Code + "-" + (StatusCodes.ContainsKey(resp.Code) ? StatusCodes[resp.Code] : "");
 			            this.UpdateError(this, new EventArgs());
 			        }
 			        else
@@ -582,7 +582,7 @@ namespace ConvertIP
 	        		HttpsClientResponse resp = socketClient.Dispatch(postVideoRequest);
 			        if (resp.Code != 200)
 			        {
-			            Error = resp.Code + "-" + StatusCodes[resp.Code];
+			            Error = resp.Code + "-" + (StatusCodes.ContainsKey(resp.Code) ? StatusCodes[resp.Code] : "");
 			            this.UpdateError(this, new EventArgs());
 			        }
 				}

@@ -1,7 +1,8 @@
 // Stand-in of the ConvertIP device's HTTPS API (not the device): keeps the settings the library
-// posts and reads them back. Kestrel on 127.0.0.1 with a self-signed certificate made at start.
+// posts and reads them back. Kestrel on 127.0.0.1 with a self-signed certificate for 127.0.0.1 made at start.
 using System;
 using System.Collections.Concurrent;
+using System.IO;
 using System.Linq;
 using System.Net;
 using System.Security.Cryptography;
@@ -38,6 +39,7 @@ namespace Stubs
             var builder = WebApplication.CreateSlimBuilder();
             builder.Logging.ClearProviders();
             var certificate = SelfSigned();
+            Certificate = X509CertificateLoader.LoadCertificate(certificate.Export(X509ContentType.Cert));
             builder.WebHost.ConfigureKestrel(k => k.Listen(IPAddress.Loopback, port, l => l.UseHttps(certificate)));
             _app = builder.Build();
 
@@ -64,6 +66,9 @@ namespace Stubs
                 return Results.Ok();
             });
         }
+
+        /// <summary>The device's certificate, without its key: the one its client must trust.</summary>
+        public X509Certificate2 Certificate { get; }
 
         /// <summary>The port the device listens on (the one asked for, or a free one for 0).</summary>
         public int Port => new Uri(_app.Services.GetRequiredService<IServer>().Features.Get<IServerAddressesFeature>().Addresses.First()).Port;
@@ -98,24 +103,30 @@ namespace Stubs
             return Results.Ok();
         }
 
+        /// <summary>A certificate for 127.0.0.1 under a name of its own, so that a client trusting several
+        /// devices' certificates finds each one's issuer.</summary>
         static X509Certificate2 SelfSigned()
         {
             using var key = RSA.Create(2048);
-            var request = new CertificateRequest("CN=localhost", key, HashAlgorithmName.SHA256, RSASignaturePadding.Pkcs1);
+            var request = new CertificateRequest($"CN=127.0.0.1, OU={Guid.NewGuid():N}", key, HashAlgorithmName.SHA256, RSASignaturePadding.Pkcs1);
+            var names = new SubjectAlternativeNameBuilder();
+            names.AddIpAddress(IPAddress.Loopback);
+            request.CertificateExtensions.Add(names.Build());
             using var certificate = request.CreateSelfSigned(DateTimeOffset.UtcNow.AddDays(-1), DateTimeOffset.UtcNow.AddYears(1));
             return X509CertificateLoader.LoadPkcs12(certificate.Export(X509ContentType.Pfx), null);
         }
 
-        /// <summary>ConvertIPDevice PORT USER PASSWORD: serves until stopped.</summary>
+        /// <summary>ConvertIPDevice PORT USER PASSWORD CERTFILE: writes its certificate to CERTFILE, then serves until stopped.</summary>
         public static void Main(string[] args)
         {
-            if (args.Length != 3 || !int.TryParse(args[0], out int port))
+            if (args.Length != 4 || !int.TryParse(args[0], out int port))
             {
-                Console.Error.WriteLine("usage: ConvertIPDevice PORT USER PASSWORD");
+                Console.Error.WriteLine("usage: ConvertIPDevice PORT USER PASSWORD CERTFILE");
                 return;
             }
             var device = Start(port, args[1], args[2]);
-            Console.WriteLine($"ConvertIP device stand-in on https://127.0.0.1:{device.Port}");
+            File.WriteAllBytes(args[3], device.Certificate.Export(X509ContentType.Cert));
+            Console.WriteLine($"ConvertIP device stand-in on https://127.0.0.1:{device.Port}, certificate in {args[3]}");
             device._app.WaitForShutdown();
         }
     }

@@ -4,6 +4,7 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Net.Http;
 using System.Net.Security;
+using System.Security.Cryptography.X509Certificates;
 using System.Text;
 
 namespace Crestron.SimplSharp.Net.Https
@@ -60,9 +61,11 @@ namespace Crestron.SimplSharp.Net.Https
         public HttpsHeaders Header { get; } = new HttpsHeaders();
     }
 
-    /// <summary>Sends one request at a time and waits for its response; 4xx and 5xx are answers, not errors.</summary>
+    /// <summary>Sends one request at a time and waits for its response; 4xx and 5xx are answers, not errors.
+    /// With verification on, a server certificate must chain to the system's roots or to one the processor trusts.</summary>
     public class HttpsClient
     {
+        static readonly X509Certificate2Collection Trusted = new X509Certificate2Collection();
         readonly HttpClient _client;
 
         public HttpsClient()
@@ -72,9 +75,25 @@ namespace Crestron.SimplSharp.Net.Https
                 UseCookies = false,
                 AllowAutoRedirect = false,
                 ServerCertificateCustomValidationCallback = (message, certificate, chain, errors) =>
-                    errors == SslPolicyErrors.None || (!PeerVerification && !HostVerification),
+                    errors == SslPolicyErrors.None || (!PeerVerification && !HostVerification)
+                    || (errors == SslPolicyErrors.RemoteCertificateChainErrors && IsTrusted(certificate)),
             };
             _client = new HttpClient(handler) { Timeout = TimeSpan.FromSeconds(10) };
+        }
+
+        /// <summary>Host: adds a certificate to the processor's trusted store.</summary>
+        public static void Trust(X509Certificate2 certificate)
+        {
+            lock (Trusted) Trusted.Add(certificate);
+        }
+
+        static bool IsTrusted(X509Certificate2 certificate)
+        {
+            using var chain = new X509Chain();
+            chain.ChainPolicy.TrustMode = X509ChainTrustMode.CustomRootTrust;
+            chain.ChainPolicy.RevocationMode = X509RevocationMode.NoCheck;
+            lock (Trusted) chain.ChainPolicy.CustomTrustStore.AddRange(Trusted);
+            return chain.Build(certificate);
         }
 
         public bool PeerVerification { get; set; } = true;
