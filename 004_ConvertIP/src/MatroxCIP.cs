@@ -115,6 +115,12 @@ namespace ConvertIP
 			StatusCodes.Add(511, "Network Authentication Required"); // 511 Network Authentication Required (RFC 6585), The client needs to authenticate to gain network access. Intended for use by intercepting proxies used to control access to the network (e.g., "captive portals" used to require agreement to Terms of Service before granting full Internet access via a Wi-Fi hotspot).
 		}
         
+        /// <summary>The name of an HTTP status code, or empty for a code not in the list.</summary>
+        private string StatusText(int code)
+        {
+            return StatusCodes.ContainsKey(code) ? StatusCodes[code] : "";
+        }
+
         public void Init(string sIPAddress, string sUsername, string sPassword)
         {
         	CrestronConsole.PrintLine("[Init] sIPAddress: {0}", sIPAddress);
@@ -211,7 +217,7 @@ namespace ConvertIP
         		
         		if (resp.Code != 200)
                 {                	
-                	Error = resp.Code + "-" + (StatusCodes.ContainsKey(resp.Code) ? StatusCodes[resp.Code] : "");
+                	Error = resp.Code + "-" + StatusText(resp.Code);
                 	this.UpdateError(this, new EventArgs());
                 }
                	else
@@ -255,7 +261,7 @@ namespace ConvertIP
 		        	HttpsClientResponse resp = socketClient.Dispatch(deviceTypeRequest);
 			        if (resp.Code != 200)
 			        {         
-			            Error = resp.Code + "-" + (StatusCodes.ContainsKey(resp.Code) ? StatusCodes[resp.Code] : "");
+			            Error = resp.Code + "-" + StatusText(resp.Code);
 			            this.UpdateError(this, new EventArgs());
 			        }
 			        else
@@ -312,7 +318,7 @@ namespace ConvertIP
         		HttpsClientResponse resp = socketClient.Dispatch(getVideoRequest);
 		        if (resp.Code != 200)
 		        {
-		            Error = resp.Code + "-" + (StatusCodes.ContainsKey(resp.Code) ? StatusCodes[resp.Code] : "");
+		            Error = resp.Code + "-" + StatusText(resp.Code);
 		            this.UpdateError(this, new EventArgs());
 		        }
 		        else
@@ -364,7 +370,7 @@ namespace ConvertIP
 		        	HttpsClientResponse resp = socketClient.Dispatch(getVideoRequest);
 			        if (resp.Code != 200)
 			        {
-			            Error = resp.Code + "-" + (StatusCodes.ContainsKey(resp.Code) ? StatusCodes[resp.Code] : "");
+			            Error = resp.Code + "-" + StatusText(resp.Code);
 			            this.UpdateError(this, new EventArgs());
 			        }
 			        else
@@ -422,7 +428,7 @@ namespace ConvertIP
 	        	HttpsClientResponse resp = socketClient.Dispatch(postVideoRequest);
 		        if (resp.Code != 200)
 		        {
-		            Error = resp.Code + "-" + (StatusCodes.ContainsKey(resp.Code) ? StatusCodes[resp.Code] : "");
+		            Error = resp.Code + "-" + StatusText(resp.Code);
 		            this.UpdateError(this, new EventArgs());
 		        }
         	}
@@ -471,7 +477,7 @@ namespace ConvertIP
 		        	HttpsClientResponse resp = socketClient.Dispatch(postVideoRequest);
 			        if (resp.Code != 200)
 			        {
-			            Error = resp.Code + "-" + (StatusCodes.ContainsKey(resp.Code) ? StatusCodes[resp.Code] : "");
+			            Error = resp.Code + "-" + StatusText(resp.Code);
 			            this.UpdateError(this, new EventArgs());
 			        }
 			        else
@@ -531,7 +537,7 @@ namespace ConvertIP
 		        	HttpsClientResponse resp = socketClient.Dispatch(postAudioRequest);
 			        if (resp.Code != 200)
 			        {
-			            Error = resp.Code + "-" + (StatusCodes.ContainsKey(resp.Code) ? StatusCodes[resp.Code] : "");
+			            Error = resp.Code + "-" + StatusText(resp.Code);
 			            this.UpdateError(this, new EventArgs());
 			        }
 			        else
@@ -582,7 +588,7 @@ namespace ConvertIP
 	        		HttpsClientResponse resp = socketClient.Dispatch(postVideoRequest);
 			        if (resp.Code != 200)
 			        {
-			            Error = resp.Code + "-" + (StatusCodes.ContainsKey(resp.Code) ? StatusCodes[resp.Code] : "");
+			            Error = resp.Code + "-" + StatusText(resp.Code);
 			            this.UpdateError(this, new EventArgs());
 			        }
 				}
