@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Globalization;
-using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Text;
@@ -11,7 +10,7 @@ using Crestron.Logos.SplusObjects;
 namespace Example
 {
     /// <summary>
-    /// The host's part: loads modules by folder number, starts them as the control processor does,
+    /// The host's part: loads modules by number, starts them as the control processor does,
     /// drives their inputs from text lines and prints every output emission.
     /// </summary>
     public sealed class ModuleHost
@@ -37,13 +36,23 @@ namespace Example
                 StartModule(g[0], g.Skip(1), groups.Count > 1);
         }
 
+        /// <summary>The module assemblies by the number that names them on the command line.</summary>
+        static readonly Dictionary<string, string> Modules = new()
+        {
+            ["001"] = "UserModule_BG_MVS4X4_4KL", ["002"] = "UserModule_BG_UHD_88M", ["003"] = "UserModule_BG_UHD_QVP_4X2",
+            ["005"] = "UserModule_ECLER_CA200Z", ["006"] = "UserModule_ELNOFEN", ["007"] = "UserModule_ECLER_DAM614_V2",
+            ["008"] = "UserModule_DRANODOR", ["009"] = "UserModule_TELBETIX", ["010"] = "UserModule_VALMETIX",
+            ["011"] = "UserModule_TORVIREL", ["012"] = "UserModule_FENMEZO", ["013"] = "UserModule_ECLER_TP_NET_CORE_PROCESSOR_V1_0",
+            ["014"] = "UserModule_ECLER_TP_NET_GPIO_V1_1", ["015"] = "UserModule_TORRELOR", ["016"] = "UserModule_ECLER_TP_NET_POWER_V1_0",
+            ["017"] = "UserModule_ECLER_TP_NET_SUPERVISOR_V1_0", ["018"] = "UserModule_DORVOTOR", ["019"] = "UserModule_ECLER_TP_NET_ZONER_V1_0",
+            ["022"] = "UserModule_XLVL_XMUTE_V1_3", ["023"] = "UserModule_XLVL_XMUTE_V1_5",
+        };
+
         void StartModule(string number, IEnumerable<string> parameters, bool prefixed)
         {
-            var file = Directory.GetFiles(AppContext.BaseDirectory, number + "_*.dll").FirstOrDefault()
-                ?? throw new ArgumentException($"no module {number}");
-            var type = Assembly.LoadFrom(file).GetTypes().FirstOrDefault(t => typeof(SplusObject).IsAssignableFrom(t) && !t.IsAbstract)
-                ?? throw new ArgumentException($"{number} is not a module");
-            var module = (SplusObject)Activator.CreateInstance(type, Path.GetFileNameWithoutExtension(file), number, CrestronStringEncoding.eEncodingASCII);
+            if (!Modules.TryGetValue(number, out var assembly)) throw new ArgumentException($"no module {number}");
+            var type = Assembly.Load(assembly).GetTypes().First(t => typeof(SplusObject).IsAssignableFrom(t) && !t.IsAbstract);
+            var module = (SplusObject)Activator.CreateInstance(type, assembly, number, CrestronStringEncoding.eEncodingASCII);
             string prefix = prefixed ? number + "." : "";
             module.TraceWriter = text => Print($"{prefix}trace: {Escape(text)}");
             module.LogosSplusInitialize();

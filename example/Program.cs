@@ -5,7 +5,7 @@ using System.Threading;
 namespace Example
 {
     /// <summary>
-    /// Starts modules by folder number ("002 USERNAME=admin + 016 CORENAME=amp1"), then applies each
+    /// Starts modules by number ("002 USERNAME=admin + 016 CORENAME=amp1"), then applies each
     /// line of standard input (a tenth of a second apart, so that piped lines arrive as typed ones do)
     /// and prints each output emission. At the end of the input it waits until the modules have been
     /// quiet for three seconds.
