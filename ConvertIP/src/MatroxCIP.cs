@@ -15,7 +15,7 @@ namespace ConvertIP
 {
     public class MatroxCIP
     {
-        private HttpsClient socketClient = new HttpsClient();
+        private HttpsClient httpsClient = new HttpsClient();
         private HttpsClientRequest heartbeatRequest = new HttpsClientRequest();
     	private Dictionary<int, string> StatusCodes = new Dictionary<int, string>();        
     	
@@ -136,8 +136,8 @@ namespace ConvertIP
 			CreateCodeDict();            
            
 			gnProcessing = false;
-        	socketClient.PeerVerification = true;
-        	socketClient.HostVerification = true;
+        	httpsClient.PeerVerification = true;
+        	httpsClient.HostVerification = true;
         	string CheckRequestUri = string.Format("https://{0}/api/version", gsIPAddress);
 			heartbeatRequest.Url.Parse(CheckRequestUri);
 			heartbeatRequest.RequestType = RequestType.Get;
@@ -174,7 +174,7 @@ namespace ConvertIP
         	gnOnline = 0;
         	try
         	{
-        		HttpsClientResponse resp = socketClient.Dispatch(heartbeatRequest);
+        		HttpsClientResponse resp = httpsClient.Dispatch(heartbeatRequest);
         		if (resp.Code == 200)
                 {
                     gnOnline = 1;
@@ -199,7 +199,7 @@ namespace ConvertIP
         	CrestronConsole.PrintLine("Login Password: {0}\n", "****");
         	
 			HttpsClientRequest loginRequest = new HttpsClientRequest();        	
-			string LoginUri = string.Format("https://{0}/user/login", gsIPAddress, gsUsername, gsPassword);
+			string LoginUri = string.Format("https://{0}/user/login", gsIPAddress);
 			loginRequest.Url.Parse(LoginUri);
 			loginRequest.RequestType = RequestType.Post;
 			loginRequest.Header.SetHeaderValue("Content-Type", "application/json");
@@ -213,7 +213,7 @@ namespace ConvertIP
 			try
         	{
         		gnProcessing = true;
-        		HttpsClientResponse resp = socketClient.Dispatch(loginRequest);
+        		HttpsClientResponse resp = httpsClient.Dispatch(loginRequest);
         		
         		if (resp.Code != 200)
                 {                	
@@ -252,13 +252,13 @@ namespace ConvertIP
 			{
 				if(Login())
 				{
-					string LoginUri = string.Format("https://{0}/device/caps", gsIPAddress);
-        			deviceTypeRequest.Url.Parse(LoginUri);
+					string CapsUri = string.Format("https://{0}/device/caps", gsIPAddress);
+        			deviceTypeRequest.Url.Parse(CapsUri);
 					deviceTypeRequest.RequestType = RequestType.Get;
 					HttpsHeader cookieHeader = new HttpsHeader("Cookie", gsCookie);
 					deviceTypeRequest.Header.AddHeader(cookieHeader);
         			
-		        	HttpsClientResponse resp = socketClient.Dispatch(deviceTypeRequest);
+		        	HttpsClientResponse resp = httpsClient.Dispatch(deviceTypeRequest);
 			        if (resp.Code != 200)
 			        {         
 			            Error = resp.Code + "-" + StatusText(resp.Code);
@@ -309,13 +309,13 @@ namespace ConvertIP
         	
         	try
 			{
-        		string LoginUri = string.Format("https://{0}/device/settings/streams/video/0", gsIPAddress);
-        		getVideoRequest.Url.Parse(LoginUri);
+        		string VideoUri = string.Format("https://{0}/device/settings/streams/video/0", gsIPAddress);
+        		getVideoRequest.Url.Parse(VideoUri);
 				getVideoRequest.RequestType = RequestType.Get;
 				HttpsHeader cookieHeader = new HttpsHeader("Cookie", gsCookie);
 				getVideoRequest.Header.AddHeader(cookieHeader);
         			
-        		HttpsClientResponse resp = socketClient.Dispatch(getVideoRequest);
+        		HttpsClientResponse resp = httpsClient.Dispatch(getVideoRequest);
 		        if (resp.Code != 200)
 		        {
 		            Error = resp.Code + "-" + StatusText(resp.Code);
@@ -357,17 +357,17 @@ namespace ConvertIP
         private void GetAudioStreamData()
         {
         	gnProcessing = true;
-        	HttpsClientRequest getVideoRequest = new HttpsClientRequest();
+        	HttpsClientRequest getAudioRequest = new HttpsClientRequest();
         	
         	try
 			{        		
-        			string LoginUri = string.Format("https://{0}/device/settings/streams/audio/0", gsIPAddress);
-        			getVideoRequest.Url.Parse(LoginUri);
-					getVideoRequest.RequestType = RequestType.Get;
+        			string AudioUri = string.Format("https://{0}/device/settings/streams/audio/0", gsIPAddress);
+        			getAudioRequest.Url.Parse(AudioUri);
+					getAudioRequest.RequestType = RequestType.Get;
 					HttpsHeader cookieHeader = new HttpsHeader("Cookie", gsCookie);
-					getVideoRequest.Header.AddHeader(cookieHeader);
+					getAudioRequest.Header.AddHeader(cookieHeader);
         			
-		        	HttpsClientResponse resp = socketClient.Dispatch(getVideoRequest);
+		        	HttpsClientResponse resp = httpsClient.Dispatch(getAudioRequest);
 			        if (resp.Code != 200)
 			        {
 			            Error = resp.Code + "-" + StatusText(resp.Code);
@@ -408,24 +408,24 @@ namespace ConvertIP
         public void SetMasterStreamtoSDP()
         {        	
         	gnProcessing = true;
-        	HttpsClientRequest postVideoRequest = new HttpsClientRequest(); 
+        	HttpsClientRequest postMasterRequest = new HttpsClientRequest(); 
         	
         	try
         	{
-    			string LoginUri = string.Format("https://{0}/device/settings/streams/master", gsIPAddress);
-    			postVideoRequest.Url.Parse(LoginUri);
-				postVideoRequest.RequestType = RequestType.Post;
-				postVideoRequest.Header.SetHeaderValue("Content-Type", "application/json");
+    			string MasterUri = string.Format("https://{0}/device/settings/streams/master", gsIPAddress);
+    			postMasterRequest.Url.Parse(MasterUri);
+				postMasterRequest.RequestType = RequestType.Post;
+				postMasterRequest.Header.SetHeaderValue("Content-Type", "application/json");
 				HttpsHeader cookieHeader = new HttpsHeader("Cookie", gsCookie);
-				postVideoRequest.Header.AddHeader(cookieHeader);
+				postMasterRequest.Header.AddHeader(cookieHeader);
 				
 				JObject jsonData = new JObject();
 				jsonData["enable"] = true;
 				jsonData["isRedundancyEnabled"] = false;
 				jsonData["connectionMode"] = "sdp";
-				postVideoRequest.ContentString = JsonConvert.SerializeObject(jsonData);
+				postMasterRequest.ContentString = JsonConvert.SerializeObject(jsonData);
     			
-	        	HttpsClientResponse resp = socketClient.Dispatch(postVideoRequest);
+	        	HttpsClientResponse resp = httpsClient.Dispatch(postMasterRequest);
 		        if (resp.Code != 200)
 		        {
 		            Error = resp.Code + "-" + StatusText(resp.Code);
@@ -454,8 +454,8 @@ namespace ConvertIP
 			{
 				if(Login())
 				{					
-	    			string LoginUri = string.Format("https://{0}/device/settings/streams/video/0", gsIPAddress);
-	    			postVideoRequest.Url.Parse(LoginUri);
+	    			string VideoUri = string.Format("https://{0}/device/settings/streams/video/0", gsIPAddress);
+	    			postVideoRequest.Url.Parse(VideoUri);
 					postVideoRequest.RequestType = RequestType.Post;
 					postVideoRequest.Header.SetHeaderValue("Content-Type", "application/json");
 					HttpsHeader cookieHeader = new HttpsHeader("Cookie", gsCookie);
@@ -474,7 +474,7 @@ namespace ConvertIP
 					}	
 					postVideoRequest.ContentString = JsonConvert.SerializeObject(jsonData);
 					
-		        	HttpsClientResponse resp = socketClient.Dispatch(postVideoRequest);
+		        	HttpsClientResponse resp = httpsClient.Dispatch(postVideoRequest);
 			        if (resp.Code != 200)
 			        {
 			            Error = resp.Code + "-" + StatusText(resp.Code);
@@ -514,8 +514,8 @@ namespace ConvertIP
 			{
 				if(Login())
 				{
-					string LoginUri = string.Format("https://{0}/device/settings/streams/audio/0", gsIPAddress);
-	    			postAudioRequest.Url.Parse(LoginUri);
+					string AudioUri = string.Format("https://{0}/device/settings/streams/audio/0", gsIPAddress);
+	    			postAudioRequest.Url.Parse(AudioUri);
 					postAudioRequest.RequestType = RequestType.Post;
 					postAudioRequest.Header.SetHeaderValue("Content-Type", "application/json");
 					HttpsHeader cookieHeader = new HttpsHeader("Cookie", gsCookie);
@@ -534,7 +534,7 @@ namespace ConvertIP
 					}	
 					postAudioRequest.ContentString = JsonConvert.SerializeObject(jsonData);
 					
-		        	HttpsClientResponse resp = socketClient.Dispatch(postAudioRequest);
+		        	HttpsClientResponse resp = httpsClient.Dispatch(postAudioRequest);
 			        if (resp.Code != 200)
 			        {
 			            Error = resp.Code + "-" + StatusText(resp.Code);
@@ -569,23 +569,23 @@ namespace ConvertIP
         public void RebootDevice()
         {        	
         	gnProcessing = true;
-        	HttpsClientRequest postVideoRequest = new HttpsClientRequest();        	
+        	HttpsClientRequest rebootRequest = new HttpsClientRequest();        	
         	try
 			{
 				if(Login())
 				{
-					string LoginUri = string.Format("https://{0}/device/reboot", gsIPAddress);
-	    			postVideoRequest.Url.Parse(LoginUri);
-					postVideoRequest.RequestType = RequestType.Post;
-					postVideoRequest.Header.SetHeaderValue("Content-Type", "application/json");
+					string RebootUri = string.Format("https://{0}/device/reboot", gsIPAddress);
+	    			rebootRequest.Url.Parse(RebootUri);
+					rebootRequest.RequestType = RequestType.Post;
+					rebootRequest.Header.SetHeaderValue("Content-Type", "application/json");
 					HttpsHeader cookieHeader = new HttpsHeader("Cookie", gsCookie);
-					postVideoRequest.Header.AddHeader(cookieHeader);
+					rebootRequest.Header.AddHeader(cookieHeader);
 					
 					JObject jsonData = new JObject();
 					jsonData["maintenanceMode"] = false;
-					postVideoRequest.ContentString = JsonConvert.SerializeObject(jsonData);
+					rebootRequest.ContentString = JsonConvert.SerializeObject(jsonData);
 					
-	        		HttpsClientResponse resp = socketClient.Dispatch(postVideoRequest);
+	        		HttpsClientResponse resp = httpsClient.Dispatch(rebootRequest);
 			        if (resp.Code != 200)
 			        {
 			            Error = resp.Code + "-" + StatusText(resp.Code);

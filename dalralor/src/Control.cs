@@ -28,8 +28,7 @@ namespace dalralor
 		}
 		public void ConnectToServer()
 		{
-			SocketErrorCodes status;
-			status = tcpClient.ConnectToServer();
+			SocketErrorCodes status = tcpClient.ConnectToServer();
 			if (debug > 0) CrestronConsole.PrintLine("\n TCPClass ConnectToServer returnCode: " + status.ToString());
 			// Receiving starts only after a successful connect; otherwise no callback is ever
 			// armed.
@@ -37,8 +36,7 @@ namespace dalralor
 		}
 		public void DisconnectFromServer()
 		{
-			SocketErrorCodes status;
-			status = tcpClient.DisconnectFromServer();
+			SocketErrorCodes status = tcpClient.DisconnectFromServer();
 			if (debug > 0) CrestronConsole.PrintLine("\n TCPClass DisconnectFromServer returnCode: " + status.ToString());
 		}
 		internal void OnDataReceiveEventCallback(TCPClient myTCPClient, int numberOfBytesReceived)
@@ -59,7 +57,7 @@ namespace dalralor
 		{
 			// Bytes are encoded as ASCII, so non-ASCII characters in URLs or function names reach
 			// the player as '?'.
-			byte[] outBuffer = Encoding.ASCII.GetBytes(dataToSend.ToString());
+			byte[] outBuffer = Encoding.ASCII.GetBytes(dataToSend);
 			SocketErrorCodes status = tcpClient.SendData(outBuffer, outBuffer.Length);
 
 			if (debug > 0)
@@ -80,7 +78,7 @@ namespace dalralor
 
 		public void Volumen(ushort vol)
 		{
-			if (vol < 0 || vol > 100) return;
+			if (vol > 100) return;
 			SendData(comando + "Volume\",\"Volume\":" + vol + delimiter);
 		}
 		public void Preset(ushort numpreset)

@@ -21,7 +21,7 @@ namespace dalralor
 		public delegate void DelegatePm(ushort playmode, ushort repeat, ushort fade, ushort bootpreset);
 		public DelegatePm playmodeFb { get; set; }
 
-		private fbEplayer fbeplayer;
+		private ePlayerStatus status;
 
 		/// <summary>
 		/// Sample status reply in the player's format, used only by Initialize to push a first set
@@ -42,10 +42,10 @@ namespace dalralor
 		{
 			try
 			{
-				fbeplayer = JsonConvert.DeserializeObject<fbEplayer>(data);
-				stringFb(fbeplayer.Title, fbeplayer.Counter, fbeplayer.TxtSource);
-				analogFb(fbeplayer.Source, fbeplayer.Preset, fbeplayer.Volume);
-				playmodeFb(fbeplayer.Playmode, fbeplayer.Repeat, fbeplayer.Fade, fbeplayer.Bootpreset1);
+				status = JsonConvert.DeserializeObject<ePlayerStatus>(data);
+				stringFb(status.Title, status.Counter, status.TxtSource);
+				analogFb(status.Source, status.Preset, status.Volume);
+				playmodeFb(status.Playmode, status.Repeat, status.Fade, status.Bootpreset1);
 
 				// Source names go out after the other feedback, once per entry, each with its list
 				// position.
@@ -61,7 +61,7 @@ namespace dalralor
 		internal void GetSourcesName()
 		{
 			ushort i = 0;
-			foreach (string item in fbeplayer.SourceList)
+			foreach (string item in status.SourceList)
 			{ 
 				// Entry 0 of SourceList is never sent, so source indexes reported to the program
 				// start at 1, matching the numbering in "source".

@@ -7,7 +7,7 @@ namespace dalralor
     /// rules belong to whoever fills it. Numeric fields start at 0 and text fields at null before
     /// the first update.
     /// </summary>
-    class fbEplayer
+    class ePlayerStatus
     {
         private string title;
         public string Title
