@@ -166,12 +166,12 @@ namespace TelneDor
 
             TriggerSimplBoolEvent(SimplInitialized, true);
 
-            Debug.PrintLine("Config Queue ...", Name);
+            Debug.PrintLine("Config Queue ...");
             commandQueue.DefaultRetries = 2;
             commandQueue.Delimiter = cDelimiter;
             commandQueue.DeviceName = name;
             commandQueue.enableSend = 1;
-            commandQueue.Timeout = cLenQueue;
+            commandQueue.Timeout = cResponseTimeout / 10;
             commandQueue.Send = SendToSPlus;
             commandQueue.DeviceOnlineFb = DeviceOnlineFB;
             // The queue is configured only after the core registers, so a rejected name leaves it
@@ -294,7 +294,7 @@ namespace TelneDor
             }
 
             // Custom commands jump the queue and use a timeout of zero.
-            SendCommand(command, true, (long)0);
+            SendCommand(command, true, 0);
             Debug.PrintLine(Debug.Level.Level5, "Send Custom: {0}", command.EscapeLiteralString());
         }
 
@@ -582,7 +582,7 @@ namespace TelneDor
 
             if (_AutoConnect)
             {
-                Debug.PrintLine(Debug.Level.Level2, "Start osc timer to Get All/AutoConnect:{0}s isRunning:{1}", _IntervalGetAll / cRegisterIntervalMs, OscGetAllAutoConnect.isRunning);
+                Debug.PrintLine(Debug.Level.Level2, "Start osc timer to Get All/AutoConnect:{0}s isRunning:{1}", _IntervalGetAll / 1000, OscGetAllAutoConnect.isRunning);
                 OscGetAllAutoConnect.Start();
             }
         }
@@ -624,12 +624,12 @@ namespace TelneDor
                 {
                     if (_AutoGetAll || _AutoConnect)
                     {
-                        Debug.PrintLine(Debug.Level.Level2, "Start osc timer to Get All:{0}s isRunning:{1}", _IntervalGetAll / cRegisterIntervalMs, OscGetAllAutoConnect.isRunning);
+                        Debug.PrintLine(Debug.Level.Level2, "Start osc timer to Get All:{0}s isRunning:{1}", _IntervalGetAll / 1000, OscGetAllAutoConnect.isRunning);
                         OscGetAllAutoConnect.Start();
                     }
                     else
                     {
-                        Debug.PrintLine(Debug.Level.Level2, "Stop osc timer to Get All:{0}s", _IntervalGetAll / cRegisterIntervalMs);
+                        Debug.PrintLine(Debug.Level.Level2, "Stop osc timer to Get All:{0}s", _IntervalGetAll / 1000);
                         OscGetAllAutoConnect.Stop();
                     }
                 }

@@ -153,8 +153,7 @@ namespace TelneDor
                 // 11 maps to LevelMax and 12 does nothing.
                 if (Enum.IsDefined(typeof(Level), (int)level))
                 {
-                    Level levelLocal = (Level)level;
-                    _LevelDebug = levelLocal;
+                    _LevelDebug = (Level)level;
                 }
             }
             catch (Exception ex)

@@ -71,7 +71,7 @@ namespace TelneDor
                 else if (character < 127)
                 {
                     // write as a regular character
-                    if (character == '\"' || character == '\"' || character == '\\')
+                    if (character == '\"' || character == '\\')
                     {
                         writer.Append('\\');
                     }

@@ -59,12 +59,12 @@ namespace TelneDor
         {
             get
             {
-                if(_enableSend == true) return (ushort)1;
-                else return (ushort)0;
+                if(_enableSend) return 1;
+                else return 0;
             }
             set
             {
-                bool newValue = value == 1 ? true : false;
+                bool newValue = value == 1;
                 var before = this._enableSend;
                 Debug.PrintLine(Debug.Level.Level1, "updated enableSend:{0}>{1}", before, newValue);
                 _enableSend = newValue;
@@ -139,7 +139,6 @@ namespace TelneDor
                 int countQueuePending = 0;
                 lock (this.QueueLock)
                 {
-                    countQueuePending = 0;
                     countQueuePending = this.Queue == null ? 0 : this.Queue.Count;
                     // Reports the sum of both queues, not including the command in flight.
                     countQueuePending = this.QueueLowPriority == null ? countQueuePending : (countQueuePending + this.QueueLowPriority.Count);

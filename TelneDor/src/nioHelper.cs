@@ -16,21 +16,21 @@ namespace TelneDor
         /// </summary>
         public static string ConcatenateStrings(string string1, string string2)
         {
-            var strings2Check = new List<string>();
+            var parts = new List<string>();
             if (!string.IsNullOrEmpty(string1))
-                strings2Check.Add(string1);
+                parts.Add(string1);
             if (!string.IsNullOrEmpty(string2))
-                strings2Check.Add(string2);
-            return string.Join(" ", strings2Check.ToArray());
+                parts.Add(string2);
+            return string.Join(" ", parts.ToArray());
         }
         public static string ConcatenateStrings(string string1, string string2, string join)
         {
-            var strings2Check = new List<string>();
+            var parts = new List<string>();
             if (!string.IsNullOrEmpty(string1))
-                strings2Check.Add(string1);
+                parts.Add(string1);
             if (!string.IsNullOrEmpty(string2))
-                strings2Check.Add(string2);
-            return string.Join(join, strings2Check.ToArray());
+                parts.Add(string2);
+            return string.Join(join, parts.ToArray());
         }
         
         /// <summary>
@@ -65,8 +65,7 @@ namespace TelneDor
             var fraction = (double)current / total;
             // A current time beyond the total gives a fraction above 1, which is shown as full
             // scale.
-            var val = (UInt16)(Math.Min(fraction, 1) * 0xffff);
-            return val;            
+            return (UInt16)(Math.Min(fraction, 1) * 0xffff);
         }
         /// <summary>
         /// Accepts "h:mm:ss" or "m:ss". Any other number of parts gives 0, and non-numeric parts
@@ -106,8 +105,7 @@ namespace TelneDor
             {
                 var sourceEncoding = Encoding.GetEncoding("ISO-8859-1"); 
                 byte[] utf8Bytes = sourceEncoding.GetBytes(input); 
-                string asciiString = Encoding.UTF8.GetString(utf8Bytes, 0, utf8Bytes.Length); 
-                return asciiString;
+                return Encoding.UTF8.GetString(utf8Bytes, 0, utf8Bytes.Length);
             }
             catch (Exception e)
             {
